@@ -1,0 +1,6 @@
+namespace Milenex.Invoices.Exports
+{
+	public abstract class InvoiceExporterBase
+	{
+	}
+}

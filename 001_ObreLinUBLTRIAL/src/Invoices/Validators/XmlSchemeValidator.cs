@@ -1,0 +1,64 @@
+using Milenex.Invoices.Models;
+using System;
+using System.Collections.Generic;
+using System.Xml;
+using System.Xml.Linq;
+using System.Xml.Schema;
+
+namespace Milenex.Invoices.Validators
+{
+    public class XmlSchemeValidator : IValidator
+    {
+        private static XmlSchemeValidator _instance;
+
+        public static XmlSchemeValidator Instance
+        {
+            get
+            {
+                if (_instance == null)
+                {
+                    _instance = new XmlSchemeValidator();
+                }
+                return _instance;
+            }
+        }
+
+        public List<string> ValidateMessages { get; set; }
+
+        private XmlSchemeValidator()
+        {
+        }
+
+        public bool Validate(object pValue)
+        {
+            var lDoc = pValue as XDocument;
+            if (lDoc == null)
+            {
+                return true;
+            }
+
+            var lSettings = new XmlReaderSettings();
+            lSettings.ValidationType = ValidationType.Schema;
+            lSettings.ValidationFlags |= XmlSchemaValidationFlags.ProcessInlineSchema;
+            lSettings.ValidationFlags |= XmlSchemaValidationFlags.ProcessSchemaLocation;
+            lSettings.ValidationFlags |= XmlSchemaValidationFlags.ReportValidationWarnings;
+            lSettings.Schemas.Add(InvoiceXmlConstants.NamespaceRoot.NamespaceName, "http://docs.oasis-open.org/ubl/os-UBL-2.1/xsd/maindoc/UBL-Invoice-2.1.xsd");
+            lSettings.ValidationEventHandler += new ValidationEventHandler(ValidationCallBack);
+
+            XmlReader lReader;
+            lReader = XmlReader.Create(lDoc.CreateReader(), lSettings);
+            while (lReader.Read())
+                ;
+
+            return true;
+        }
+
+        static void ValidationCallBack(object sender, ValidationEventArgs args)
+        {
+            if (args.Severity == XmlSeverityType.Warning)
+                Console.WriteLine("\tWarning: Matching schema not found.  No validation occurred." + args.Message);
+            else
+                Console.WriteLine("\tValidation error: " + args.Message);
+        }
+    }
+}

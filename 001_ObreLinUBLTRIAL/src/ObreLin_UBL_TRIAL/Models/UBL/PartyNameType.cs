@@ -1,0 +1,10 @@
+using Milenex.Invoices.Attributes;
+
+namespace Milenex.Invoices.Models.UBL
+{
+    public class PartyNameType : IInvoice
+    {
+        [XmlName(XmlNamespaceType.CBC, "Name")]
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using Milenex.Invoices.Attributes;
+
+namespace Milenex.Invoices.Models.UBL
+{
+    public class PeriodType : IInvoice
+    {
+        [XmlName(XmlNamespaceType.CBC, "StartDate")]
+        [XmlValue("yyyy-MM-dd")]
+        public DateTime? StartDate { get; set; }
+
+
+        [XmlName(XmlNamespaceType.CBC, "StartTime")]
+        [XmlValue("hh:mm:ss")]
+        public DateTime? StartTime { get; set; }
+
+
+        [XmlName(XmlNamespaceType.CBC, "EndDate")]
+        [XmlValue("yyyy-MM-dd")]
+        public DateTime? EndDate { get; set; }
+
+
+        [XmlName(XmlNamespaceType.CBC, "EndTime")]
+        [XmlValue("hh:mm:ss")]
+        public DateTime? EndTime { get; set; }
+
+
+
+        public PeriodType()
+        {
+
+        }
+
+        public PeriodType(DateTime pStartDate, DateTime pEndDate)
+        {
+            this.StartDate = pStartDate;
+            this.EndDate = pEndDate;
+        }
+    }
+}

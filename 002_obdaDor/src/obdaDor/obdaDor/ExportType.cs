@@ -1,0 +1,12 @@
+namespace obdaDor
+{
+    public enum ExportType
+    {
+        None,
+        Pdf,
+        Rtf,
+        Html,
+        Txt,
+        Excel
+    }
+}

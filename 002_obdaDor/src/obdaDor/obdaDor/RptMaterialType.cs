@@ -1,0 +1,10 @@
+namespace obdaDor.Reports.CuttingList
+{
+    public enum RptMaterialType
+    {
+        Gaskets,
+        Equipments,
+        Joints,
+        ExtraComponents
+    }
+}
