@@ -118,6 +118,8 @@ namespace Milenex.Invoices.WebServices.ePoslovanje
 			try
 			{
 				IResponse lResult = null;
+				if (pResponse.ToStr("").Trim().StartsWith("{") && JObject.Parse(pResponse)["Error"] != null)
+					return ProcessExceptionResponse(pResponse, pType);
 				switch (pType)
 				{
 					case EPoslovanjeResponseType.SendResponse:
@@ -138,7 +140,7 @@ namespace Milenex.Invoices.WebServices.ePoslovanje
 				}
 
 				if (lResult == null)
-					lResult = ProcessExceptionResponse(pResponse);
+					lResult = ProcessExceptionResponse(pResponse, pType);
 				return lResult;
 			}
 			catch (Exception ex)
@@ -227,10 +229,11 @@ namespace Milenex.Invoices.WebServices.ePoslovanje
 				return new EPoslovanjeInvoiceResponse(ResponseType.Success, lResponseXml);
 			return null;
 		}
-		private IResponse ProcessExceptionResponse(string pResponse)
+		private IResponse ProcessExceptionResponse(string pResponse, EPoslovanjeResponseType pType)
 		{
-			MessageResponse lMsgResponse = JsonConvert.DeserializeObject<MessageResponse>(pResponse);
-			var lResultObject = new EPoslovanjeResponse();
+			MessageResponse lMsgResponse = JsonConvert.DeserializeObject(pResponse) is JObject lError ? lError.ToObject<MessageResponse>() : null;
+			ResponseBase lResultObject = pType == EPoslovanjeResponseType.SendResponse ? new EPoslovanjeSendResponse() : pType == EPoslovanjeResponseType.OutboxResponse ? new EPoslovanjeOutboxResponse()
+				: pType == EPoslovanjeResponseType.InvoiceResponse ? new EPoslovanjeInvoiceResponse() : (ResponseBase)new EPoslovanjeResponse();
 			lResultObject.Type = ResponseType.Error;
 			if(lMsgResponse != null)
 				lResultObject.Messages = new List<MessageResponse>() { lMsgResponse };

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Schema;
+using ObreLin.Models;
 
 namespace Milenex.Invoices.Validators
 {
@@ -42,7 +43,7 @@ namespace Milenex.Invoices.Validators
             lSettings.ValidationFlags |= XmlSchemaValidationFlags.ProcessInlineSchema;
             lSettings.ValidationFlags |= XmlSchemaValidationFlags.ProcessSchemaLocation;
             lSettings.ValidationFlags |= XmlSchemaValidationFlags.ReportValidationWarnings;
-            lSettings.Schemas.Add(InvoiceXmlConstants.NamespaceRoot.NamespaceName, "http://docs.oasis-open.org/ubl/os-UBL-2.1/xsd/maindoc/UBL-Invoice-2.1.xsd");
+            lSettings.Schemas.Add(InvoiceXmlConstants.NamespaceRoot.NamespaceName, AppInParameters.XmlSchemaLocation);
             lSettings.ValidationEventHandler += new ValidationEventHandler(ValidationCallBack);
 
             XmlReader lReader;

@@ -82,9 +82,9 @@ namespace Milenex.Invoices.WebServices.MojERacun.Responses
 		public string StatusName { get; set; }
 		[JsonProperty("RecipientBusinessNumber")]
 		public string RecipientNumber { get; set; }
-		[JsonProperty("RecipientBusinessUnit")]
-		public string RecipientName { get; set; }
 		[JsonProperty("RecipientBusinessName")]
+		public string RecipientName { get; set; }
+		[JsonProperty("RecipientBusinessUnit")]
 		public string RecipientBusinessUnit { get; set; }
 		[JsonProperty("Created")]
 		public DateTime? Created { get; set; }

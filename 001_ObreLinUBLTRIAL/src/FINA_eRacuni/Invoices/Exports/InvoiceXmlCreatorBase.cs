@@ -30,7 +30,7 @@ namespace Milenex.Invoices.Exports
 		#region Formats
 
 		protected readonly string DateFormat = "yyyy-MM-dd";
-		protected readonly string TimeFormat = "hh:mm:ss";
+		protected readonly string TimeFormat = "HH:mm:ss";
 
 		#endregion
 

@@ -5,7 +5,7 @@ using Milenex.Invoices.Models;
 using Milenex.Invoices.Models.MojERacun;
 using Milenex.Invoices.Models.UBL;
 using Milenex.Invoices.Utilities;
-using BinaryObjectType = Milenex.Invoices.Models.UBL.BinaryObjectType;
+using BinaryObjectType = Milenex.Invoices.Models.UBL.BinaryObjectDataType;
 
 namespace Milenex.Invoices.Validators
 {
@@ -509,7 +509,7 @@ namespace Milenex.Invoices.Validators
                     ValidateMessages.Add(Messages.GetMessage(MessageType.BR22));
                 }
 
-                if (line.InvoicedQuantity == null || line.InvoicedQuantity.Unit == UOMCodesType.NA)
+                if (line.InvoicedQuantity == null || line.InvoicedQuantity.Unit == UnitDataType.None)
                 {
                     ValidateMessages.Add(Messages.GetMessage(MessageType.BR23));
                 }

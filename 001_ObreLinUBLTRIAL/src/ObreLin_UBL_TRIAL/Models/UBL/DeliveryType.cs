@@ -11,7 +11,7 @@ namespace Milenex.Invoices.Models.UBL
 
 
         [XmlName(XmlNamespaceType.CBC, "ActualDeliveryTime")]
-        [XmlValue("hh:mm:ss")]
+        [XmlValue("HH:mm:ss")]
         public DateTime? ActualDeliveryTime { get; set; }
 
 

@@ -16,16 +16,16 @@ namespace Milenex.Invoices.Models.UBL
 
 
         [XmlName(XmlNamespaceType.CBC, "IssueTime")]
-        [XmlValue("hh:mm:ss")]
+        [XmlValue("HH:mm:ss")]
         public DateTime? IssueTime { get; set; }
-
-
-        [XmlName(XmlNamespaceType.CBC, "DocumentDescription")]
-        public List<string> DocumentDescriptions { get; set; }
 
 
         [XmlName(XmlNamespaceType.CBC, "DocumentType")]
         public string DocumentType { get; set; }
+
+
+        [XmlName(XmlNamespaceType.CBC, "DocumentDescription")]
+        public List<string> DocumentDescriptions { get; set; }
 
 
         [XmlName(XmlNamespaceType.CAC, "Attachment")]

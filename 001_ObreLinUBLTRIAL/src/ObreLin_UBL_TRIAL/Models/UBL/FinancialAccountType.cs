@@ -12,12 +12,12 @@ namespace Milenex.Invoices.Models.UBL
         public string Name { get; set; }
 
 
-        [XmlName(XmlNamespaceType.CAC, "FinancialInstitutionBranch")]
-        public BranchType FinancialInstitutionBranch { get; set; }
-
-
         [XmlName(XmlNamespaceType.CBC, "CurrencyCode")]
         [XmlValue(XmlEnumValueType.ValueAttribute)]
         public CurrencyDataType? CurrencyCode { get; set; }
+
+
+        [XmlName(XmlNamespaceType.CAC, "FinancialInstitutionBranch")]
+        public BranchType FinancialInstitutionBranch { get; set; }
     }
 }

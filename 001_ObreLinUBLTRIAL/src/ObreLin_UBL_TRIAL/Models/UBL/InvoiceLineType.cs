@@ -30,12 +30,12 @@ namespace Milenex.Invoices.Models.UBL
         public List<AllowanceChargeType> AllowanceCharges { get; set; }
 
 
-        [XmlName(XmlNamespaceType.CAC, "Item")]
-        public ItemType Item  { get; set; }
-
-
         [XmlName(XmlNamespaceType.CAC, "TaxTotal")]
         public List<TaxTotalType> TaxTotals { get; set; }
+
+
+        [XmlName(XmlNamespaceType.CAC, "Item")]
+        public ItemType Item  { get; set; }
 
 
         [XmlName(XmlNamespaceType.CAC, "Price")]

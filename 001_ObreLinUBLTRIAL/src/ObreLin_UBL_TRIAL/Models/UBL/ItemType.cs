@@ -33,11 +33,11 @@ namespace Milenex.Invoices.Models.UBL
         public ItemIdentificationDataType StandardItemIdentification { get; set; }
 
 
-        [XmlName(XmlNamespaceType.CAC, "AdditionalItemProperty")]
-        public List<ItemPropertyDataType> AdditionalItemProperties { get; set; }
-
-
         [XmlName(XmlNamespaceType.CAC, "ClassifiedTaxCategory")]
         public List<TaxCategoryType> ClassifiedTaxCategories { get; set; }
+
+
+        [XmlName(XmlNamespaceType.CAC, "AdditionalItemProperty")]
+        public List<ItemPropertyDataType> AdditionalItemProperties { get; set; }
     }
 }

@@ -23,7 +23,7 @@ namespace Milenex.Invoices.Models.UBL
 
 
         [XmlName(XmlNamespaceType.CBC, "IssueTime")]
-        [XmlValue("hh:mm:ss")]
+        [XmlValue("HH:mm:ss")]
         public DateTime? IssueTime { get; set; }
     }
 }

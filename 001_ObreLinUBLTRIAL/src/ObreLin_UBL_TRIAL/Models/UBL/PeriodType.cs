@@ -11,7 +11,7 @@ namespace Milenex.Invoices.Models.UBL
 
 
         [XmlName(XmlNamespaceType.CBC, "StartTime")]
-        [XmlValue("hh:mm:ss")]
+        [XmlValue("HH:mm:ss")]
         public DateTime? StartTime { get; set; }
 
 
@@ -21,7 +21,7 @@ namespace Milenex.Invoices.Models.UBL
 
 
         [XmlName(XmlNamespaceType.CBC, "EndTime")]
-        [XmlValue("hh:mm:ss")]
+        [XmlValue("HH:mm:ss")]
         public DateTime? EndTime { get; set; }
 
 

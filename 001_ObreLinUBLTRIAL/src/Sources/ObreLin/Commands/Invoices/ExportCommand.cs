@@ -15,7 +15,7 @@ namespace ObreLin.Commands.Invoices
     {
         public new const string Name = "EXPORT";
 
-        private const string InvoiceFolderOut = "D:\\TESTS\\Milenex.Invoices\\";
+        private static readonly string InvoiceFolderOut = Path.Combine(Path.GetTempPath(), "TESTS", "Milenex.Invoices") + Path.DirectorySeparatorChar;
 
         #region PUBLIC METHODS
 
@@ -50,6 +50,7 @@ namespace ObreLin.Commands.Invoices
             }
 
 
+            Directory.CreateDirectory(InvoiceFolderOut);
             string invoiceId = "";
             foreach (IInvoice invoice in InvoiceTests.Invoices)
             {
@@ -67,7 +68,7 @@ namespace ObreLin.Commands.Invoices
                     }
                 }
 
-                ie.Export(invoice, InvoiceFolderOut + invoiceId + ".xml", true, false, InvoiceFolderOut + "Response" + DateTime.Now.ToString("_yyyy_MM_dd_hh_mm_ss") + ".xml");
+                ie.Export(invoice, InvoiceFolderOut + invoiceId + ".xml", true, false, InvoiceFolderOut + "Response_" + invoiceId + DateTime.Now.ToString("_yyyy_MM_dd_HH_mm_ss") + ".xml");
             }
         }
 
@@ -120,7 +121,10 @@ namespace ObreLin.Commands.Invoices
             }
 
             InvoiceExporter ie = new InvoiceExporter();
-            ie.Export(invoice, AppInParameters.InvoiceOutFilePath, AppInParameters.ValidateBussinessRules, AppInParameters.ValidateXmlSchema, AppInParameters.OutFilePath);
+            //Izlazna mapa: svaki račun pod imenom svoje ulazne datoteke
+            string invoiceOutFilePath = Directory.Exists(AppInParameters.InvoiceOutFilePath) ? Path.Combine(AppInParameters.InvoiceOutFilePath, Path.GetFileName(pPath)) : AppInParameters.InvoiceOutFilePath;
+            string outFilePath = Directory.Exists(AppInParameters.OutFilePath) ? Path.Combine(AppInParameters.OutFilePath, Path.GetFileName(pPath)) : AppInParameters.OutFilePath;
+            ie.Export(invoice, invoiceOutFilePath, AppInParameters.ValidateBussinessRules, AppInParameters.ValidateXmlSchema, outFilePath);
         }
 
         #endregion

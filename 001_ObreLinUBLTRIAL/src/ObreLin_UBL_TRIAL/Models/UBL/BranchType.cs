@@ -1,0 +1,14 @@
+using Milenex.Invoices.Attributes;
+
+namespace Milenex.Invoices.Models.UBL
+{
+    public class BranchType : IInvoice
+    {
+        [XmlName(XmlNamespaceType.CBC, "ID")]
+        public IdentifierDataType ID { get; set; }
+
+
+        [XmlName(XmlNamespaceType.CBC, "Name")]
+        public string Name { get; set; }
+    }
+}

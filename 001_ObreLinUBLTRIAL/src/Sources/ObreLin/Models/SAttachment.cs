@@ -1,0 +1,8 @@
+namespace ObreLin.Models
+{
+    public class SAttachment
+    {
+        public string Name { get; set; }
+        public string Path { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Milenex.Invoices.WebServices.Bases
+{
+    public interface IInvoiceResponse : IResponse
+    {
+    }
+}

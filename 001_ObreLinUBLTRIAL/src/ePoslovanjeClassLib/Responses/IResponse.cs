@@ -1,0 +1,7 @@
+namespace Milenex.Invoices.WebServices.Bases
+{
+    public interface IResponse
+    {
+        void ToXml(string pXmlPath);
+    }
+}
