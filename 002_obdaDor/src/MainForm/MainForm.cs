@@ -425,7 +425,7 @@ namespace obdaDor
                 return;
             }
 
-            Export(exportType, saveFileDialog.FileName);
+            Export(exportType, saveFileDialog.FileName, rptViewer.Document);
         }
 
         #endregion
@@ -509,7 +509,7 @@ namespace obdaDor
             txtCurrentPage.Text = rptViewer.CurrentPage.ToStr() + "/" + rptViewer.Document.Pages.Count.ToStr();
         }
 
-        private void Export(ExportType pEyportType, string pFileName)
+        internal static void Export(ExportType pEyportType, string pFileName, GrapeCity.ActiveReports.Document.SectionDocument pDocument)
         {
             if(pFileName.IsEmpty())
             {
@@ -520,27 +520,27 @@ namespace obdaDor
             {
                 case ExportType.Pdf:
                     PdfExport pdfExport = new PdfExport();
-                    pdfExport.Export(rptViewer.Document, pFileName);
+                    pdfExport.Export(pDocument, pFileName);
                     break;
                 case ExportType.Rtf:
                     RtfExport rtfExport = new RtfExport();
                     rtfExport.EnableShapes = true;
                     rtfExport.Pagination = true;
-                    rtfExport.Export(rptViewer.Document, pFileName);
+                    rtfExport.Export(pDocument, pFileName);
                     break;
                 case ExportType.Html:
                     HtmlExport htmlExport = new HtmlExport();
-                    htmlExport.Export(rptViewer.Document, pFileName);
+                    htmlExport.Export(pDocument, pFileName);
                     break;
                 case ExportType.Excel:
                     XlsExport xlsxExport = new XlsExport();
                     xlsxExport.FileFormat = FileFormat.Xlsx;
                     xlsxExport.AutoRowHeight = true;
-                    xlsxExport.Export(rptViewer.Document, pFileName);
+                    xlsxExport.Export(pDocument, pFileName);
                     break;
                 case ExportType.Txt:
                     GrapeCity.ActiveReports.Export.Xml.Section.TextExport txtExport = new GrapeCity.ActiveReports.Export.Xml.Section.TextExport();
-                    txtExport.Export(rptViewer.Document, pFileName);
+                    txtExport.Export(pDocument, pFileName);
                     break;
             }
         }

@@ -58,6 +58,7 @@ namespace obdaDor.Reports.CuttingList
 			    || (!Utils.Utils.ToBool(Settings.Get("IsPn", SettingType.Variable), false) && PnNotes.Contains("$NapRnProiz$") && Utils.Utils.IsEmpty(GetPositionRnNote(Utils.Utils.ToStr(Fields["BrDok"].Value, ""), "NAP_PROIZ"))))
 			{
 				this.txtPnNotes.Visible = false;
+				this.lblNotes.Visible = false;
 				this.lineGroupDok2.Visible = false;
 				this.lineGroupDok5.Visible = false;
 				this.txtPnNotes.Location = new PointF(this.txtPnNotes.Location.X, 0);

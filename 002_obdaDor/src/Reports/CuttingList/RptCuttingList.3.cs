@@ -1,5 +1,4 @@
 using System;
-using obdaDor.Base;
 using obdaDor.Utils;
 using GrapeCity.ActiveReports;
 

@@ -196,6 +196,7 @@ namespace obdaDor.Utils
             {
                 return new DbConnection(DataProvider.SQLSERVER, lConnectionString[1], lConnectionString[2], lConnectionString[3], lConnectionString[4]);
             }
+            if (lConnectionString[0].ToInt().Equals(3)) return new DbConnection(DataProvider.ODBC, lConnectionString[5]);
 
             return new DbConnection(DataProvider.OLEDB, lConnectionString[5]);
         }

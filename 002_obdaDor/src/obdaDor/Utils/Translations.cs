@@ -59,7 +59,7 @@ namespace obdaDor.Utils
         /// <returns></returns>
         private Dictionary<string, string> GetTranslations(string pReportName, Dictionary<string, string> pTranslations)
         {
-            Dictionary<string, string> lRet = ReportSettings.DBManager.GetData<string, string>("SELECT [IndeksKey], " + GetTranslationColumn(ReportSettings.Language) + " AS Trans FROM [tblPrijevod] WHERE [Grupa] = '04' AND LEFT([IndeksKey], " + pReportName.Length.ToStr() + ") = '" + pReportName.Replace("'", "''") + "'", "IndeksKey", "Trans", false, CommandType.Text);
+            Dictionary<string, string> lRet = ReportSettings.DBManager.GetData<string, string>("SELECT [IndeksKey], " + GetTranslationColumn(ReportSettings.Language) + " AS Trans FROM [tblPrijevod] WHERE [Grupa] = '04' AND [IndeksKey] LIKE '" + pReportName.Replace("'", "''") + "%'", "IndeksKey", "Trans", false, CommandType.Text);
 
             if (!pTranslations.IsEmpty())
             {

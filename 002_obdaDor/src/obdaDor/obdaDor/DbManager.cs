@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace obdaDor.DbLayer
 {
@@ -306,7 +308,14 @@ namespace obdaDor.DbLayer
             }
             if (_dbParameters != null)
             {
-                foreach (IDataParameter item in _dbParameters)
+                IDataParameter[] lParameters = _dbParameters;
+                if (Connection.DataProvider == DataProvider.ODBC)
+                {
+                    // ODBC knows only positional '?' markers: bind the @named parameters in the order the command text names them
+                    lParameters = Regex.Matches(pCommandText, @"@\w+").Cast<Match>().Select(m => GetParameter(m.Value)).ToArray();
+                    _dbCommand.CommandText = Regex.Replace(pCommandText, @"@\w+", "?");
+                }
+                foreach (IDataParameter item in lParameters)
                 {
                     if (item.Direction == ParameterDirection.InputOutput && item.Value == null)
                     {

@@ -69,7 +69,7 @@ namespace obdaDor.Utils
             }
         }
 
-        public static ReportUtil ReportStart(RptMain pReport, string pName, ReportSettings pReportSettings, bool pIsSubReport)
+        public static ReportUtil ReportStart(RptMain pReport, string pName, ReportSettings pReportSettings, bool pIsSubReport = false)
         {
             ReportUtil lReport = new ReportUtil(pReport, pName, pReportSettings, pIsSubReport);
             pReport.BeforeSetTranslations();
@@ -276,7 +276,7 @@ namespace obdaDor.Utils
 
                 if (!Utils.IsEmpty(Utils.ToStr(Settings.Get("ZasKey", SettingType.Variable), "")) && !Utils.ToStr(Settings.Get("ZasKey", SettingType.Variable), "").Equals(Utils.ToStr(Settings.Get("CompanyKey", SettingType.Variable), "")))
                 {
-                    lCompany = Settings.DBManager.GetRow("SELECT TOP 1 * FROM [tblPartner] WHERE [Zastupnik] = True AND [ZasKey] = '" + Utils.ToStr(Settings.Get("ZasKey", SettingType.Variable), "").Replace("'", "''") + "'", false, CommandType.Text);
+                    lCompany = Settings.DBManager.GetRow("SELECT * FROM [tblPartner] WHERE [Zastupnik] = True AND [ZasKey] = '" + Utils.ToStr(Settings.Get("ZasKey", SettingType.Variable), "").Replace("'", "''") + "'", false, CommandType.Text);
                     lIsZas = true;
                 }
                 else

@@ -1,5 +1,4 @@
 using GrapeCity.ActiveReports;
-using obdaDor.Reports.Reports;
 
 namespace obdaDor.Reports.Invoice
 {

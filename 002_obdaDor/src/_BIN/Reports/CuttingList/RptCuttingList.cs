@@ -6,7 +6,6 @@ using System.Data;
 using System.Linq;
 using System.IO;
 using obdaDor.Utils;
-using obdaDor.Reports.Sheet;
 
 namespace obdaDor.Reports.CuttingList
 {
@@ -163,6 +162,7 @@ namespace obdaDor.Reports.CuttingList
 					SubRptSketch.ImagePath = ImagePath;
 					SubRptSketch.ImageHeight = subRptSketch.Height;
 				}
+				else imgSketch.Image = null;
 			}
 
 			#endregion Sketch

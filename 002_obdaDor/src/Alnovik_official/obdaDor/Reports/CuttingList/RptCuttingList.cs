@@ -55,6 +55,7 @@ namespace obdaDor.Reports.CuttingList
 				if (!Utils.Utils.ToStr(drSubReport["Show"], "").Equals("NoShow"))
 				{
 					SubRptContainer = null;
+					rp = null;
 					if (Utils.Utils.ToBool(drSubReport["HasChilds"], false))
 					{
 						SubRptContainer = new SubRptContainer(Settings);

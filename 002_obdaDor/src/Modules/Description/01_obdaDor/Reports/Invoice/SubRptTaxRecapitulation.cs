@@ -11,7 +11,7 @@ using obdaDor.Utils;
 
 namespace obdaDor.Reports.Invoice
 {
-    public class SubRptTaxRecapitulation : obdaDor.Reports.Invoice.RptMain
+    public class SubRptTaxRecapitulation : RptMain
     {
         #region Constructors
 
