@@ -62,7 +62,8 @@ namespace obdaDor.Tests
                 Assert.Contains("Pogon\tMotor Somfy", lText);                                  // rollers configs
                 Assert.Contains("Lamele grilje pomične", lText);                               // zaluzine
                 Assert.Contains("RN112-001", lText);                                           // item barcode
-                Assert.Contains("Staklo sa zaštitnom folijom Sustav", lText.Replace("\r\n", " ")); // PN note, sys note
+                Assert.Contains("Montaža na 2. katu  Sustav: provjeriti mjere na objektu", lText);  // PositionNotes: note, (no PN note), sys note
+                Assert.Contains("Staklo sa zaštitnom folijom", lText);                         // PN note of 105/3
                 Assert.Contains("Broj okvira: 7 Broj krila: 10 Broj roleta: 4 Broj vratiju: 2 Broj prozora: 5 Broj grilja: 0 Broj kliznih: 0", lText);
                 Assert.Contains("Broj grilja: 3", lPages[2]);
                 Assert.Contains("Broj kliznih: 1", lPages[3]);
@@ -161,10 +162,10 @@ namespace obdaDor.Tests
 
                 Assert.DoesNotContain("OIB: 12345678903", lText);
                 Assert.Contains("004 207 240 031 200 300 202", lText);
-                ImageItem[] lImages = lDoc.Pages[0].Items.OfType<ImageItem>().ToArray();
-                Assert.Equal(new[] { "200x40", "120x30" }, lImages.Select(i => i.Image.Width + "x" + i.Image.Height));
-                Assert.True(lImages[0].Bounds.Bottom < Texts(lDoc).First(t => t.Text == "CE - SERIJSKI BROJEVI").Bounds.Top); // top logo above the heading
-                Assert.True(lImages[1].Bounds.Top > Texts(lDoc).First(t => t.Text.StartsWith("004 207 240 031 200 300 202")).Bounds.Bottom);
+                ImageItem lTopImage = lDoc.Pages[0].Items.OfType<ImageItem>().Single(i => i.Image.Width == 200 && i.Image.Height == 40);
+                ImageItem lBottomImage = lDoc.Pages[0].Items.OfType<ImageItem>().Single(i => i.Image.Width == 120 && i.Image.Height == 30);
+                Assert.True(lTopImage.Bounds.Bottom < Texts(lDoc).First(t => t.Text == "CE - SERIJSKI BROJEVI").Bounds.Top); // top logo above the heading
+                Assert.True(lBottomImage.Bounds.Top > Texts(lDoc).First(t => t.Text.StartsWith("004 207 240 031 200 300 202")).Bounds.Bottom); // bottom logo in the footer
             }
         }
 
@@ -191,18 +192,19 @@ namespace obdaDor.Tests
         }
 
         [Theory]
-        [InlineData("1", "0", -16776961, 1f)]   // colours kept (red heading), lines as designed
+        [InlineData("1", "0", -65536, 1f)]      // colours kept (red heading), lines as designed
         [InlineData("0", "2", -16777216, 3f)]   // black print, lines 2 heavier
         public void ColorPrintAndLineHeight_ChangeTheControlsOfTheRun(string pColorPrint, string pLineHeight, int pHeadingArgb, float pLineWeight)
         {
-            using (TestDb lDb = new TestDb("UPDATE tblReportPostavke SET Vrijednost = '" + pColorPrint + "' WHERE Report = 'RptCeSerialNumbers' AND Varijabla = 'ColorPrint';"
+            using (TestDb lDb = new TestDb("UPDATE tblReportPostavke SET Vrijednost = '1' WHERE Report = 'RptCeSerialNumbers' AND Varijabla = 'ReportPermissions';"
+                + "UPDATE tblReportPostavke SET Vrijednost = '" + pColorPrint + "' WHERE Report = 'RptCeSerialNumbers' AND Varijabla = 'ColorPrint';"
                 + "UPDATE tblReportPostavke SET Vrijednost = '" + pLineHeight + "' WHERE Report = 'RptCeSerialNumbers' AND Varijabla = 'LineHeight';"
                 + "INSERT INTO tblReportPostavke (Korisnik, Report, Tip, Varijabla, Vrijednost) VALUES (1, 'RptCeSerialNumbers', 'Permission_ForeColor', 'lblHeading', '255');"))
             {
                 SectionDocument lDoc = Run(lDb, "RptCeSerialNumbers");
 
                 Assert.Equal(pHeadingArgb, Texts(lDoc).First(t => t.Text == "CE - SERIJSKI BROJEVI").ForeColor.ToArgb());
-                Assert.Equal(pLineWeight, lDoc.Pages[0].Items.OfType<LineItem>().Single(l => Math.Abs(l.End.X - l.Start.X) > 7f).LineWeight); // lineHeader
+                Assert.All(lDoc.Pages[0].Items.OfType<LineItem>().Where(l => Math.Abs(l.End.X - l.Start.X) > 7f), l => Assert.Equal(pLineWeight, l.LineWeight)); // lineHeader, lnFooter
             }
         }
 

@@ -732,7 +732,7 @@ namespace GrapeCity.ActiveReports.Engine
         {
             // cross-section lines and boxes of a page header reach down into the page footer; elsewhere they end with their section
             float lCrossBottom = pSection is PageHeader && !mIsSubReport
-                ? mBodyBottom - mReport.PageSettings.Margins.Top + ((pControl as CrossSectionLine)?.Bottom ?? 0)
+                ? mBodyBottom - mReport.PageSettings.Margins.Top + Math.Min((pControl as CrossSectionLine)?.Bottom ?? 0, PageFooterHeight)
                 : pBounds.Y + Math.Max(pBounds.Height, 0) + pSectionGrowth;
             switch (pControl)
             {

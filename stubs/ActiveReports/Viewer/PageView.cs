@@ -137,7 +137,9 @@ namespace GrapeCity.ActiveReports.Viewer.Win
 
             SizeF lPage = MaxPageSize();
             int lColumns = Columns;
-            float lWidth = ClientSize.Width - Gap * (lColumns + 1) - (mViewType == ViewType.SinglePage ? 0 : SystemInformation.VerticalScrollBarWidth);
+            // room for the vertical scrollbar unless one whole page is shown
+            bool lScrollBar = mZoom != -2 || mViewType != ViewType.SinglePage;
+            float lWidth = ClientSize.Width - Gap * (lColumns + 1) - (lScrollBar ? SystemInformation.VerticalScrollBarWidth : 0);
             float lScale = lWidth / (lColumns * lPage.Width);
             if (mZoom == -2)
             {

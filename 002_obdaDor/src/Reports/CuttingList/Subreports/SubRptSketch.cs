@@ -28,7 +28,7 @@ namespace obdaDor.Reports.CuttingList
             set
             {
                 _imagePath = value;
-                picSketch.Image = Image.FromFile(value);
+                picSketch.Image = System.IO.File.Exists(value) ? Image.FromFile(value) : null;
             }
         }
 

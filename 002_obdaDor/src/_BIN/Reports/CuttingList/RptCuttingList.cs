@@ -162,7 +162,11 @@ namespace obdaDor.Reports.CuttingList
 					SubRptSketch.ImagePath = ImagePath;
 					SubRptSketch.ImageHeight = subRptSketch.Height;
 				}
-				else imgSketch.Image = null;
+				else
+				{
+					imgSketch.Image = null;
+					SubRptSketch.ImagePath = "";
+				}
 			}
 
 			#endregion Sketch
