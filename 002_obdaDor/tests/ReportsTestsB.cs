@@ -68,6 +68,7 @@ namespace obdaDor.Tests
                 string lText = lDb.Export("RptBillByCustomersList");
 
                 Assert.Contains("Rekapitulacija računa po kupcima: 01.03.2024. - 31.03.2024.", lText);
+                Assert.Contains("Kupac", lText);                                    // column headings (labels bound to no field)
                 Assert.Contains("Stolarija Kos d.o.o., 31000 Osijek", lText);      // CustomerNameFormat
                 Assert.Contains("55667788990", lText);                              // PrintOIB
                 Assert.Contains("6.004,60", lText);

@@ -398,8 +398,10 @@ namespace GrapeCity.ActiveReports.Engine
                 {
                     lInfo.Text = FormatReportInfo(lInfo.FormatString, Root.PageNumber, Root.PageNumber);
                 }
-                else if (lControl is ARTextControl lText && !string.IsNullOrWhiteSpace(lControl.DataField))
+                else if (lControl is ARTextControl lText && !string.IsNullOrWhiteSpace(lControl.DataField)
+                    && (lControl.DataField.TrimStart().StartsWith("=") || mReport.Fields.Find(lControl.DataField.Trim()) != null))
                 {
+                    // a label bound to a name that is no field keeps its text
                     lText.Text = TextBox.FormatValue(GetDataValue(lControl.DataField), null);
                 }
                 else if (lControl is Picture lPicture && !string.IsNullOrWhiteSpace(lControl.DataField))
