@@ -17,6 +17,9 @@ namespace ObreLin.Tests
     /// </summary>
     public class SchemaTests
     {
+        private static readonly XNamespace Cbc = "urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2";
+        private static readonly XNamespace Cac = "urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2";
+
         private static string Export(XDocument pInput, string pUbl, params string[] pExtra)
         {
             string inFile = Path.Combine(Path.GetDirectoryName(pUbl), "in.xml");
@@ -50,7 +53,34 @@ namespace ObreLin.Tests
             Assert.Contains("IssueDate", output);
             Assert.True(File.Exists(ubl));
         }
-    
+
+        [Fact]
+        public void SchemaCheck_OtherUnitCurrencyAndBuyerCountry_AreWritten_UnknownUnitGivesBR23()
+        {
+            string dir = TestEnv.NewTempDir();
+            string ubl = Path.Combine(dir, "ubl.xml"), response = Path.Combine(dir, "response.xml");
+            XDocument input = XDocument.Load(TestEnv.SampleInvoice);
+            input.Root.Element("Currency").Value = "USD";
+            input.Root.Element("Customer").Element("Address").Element("Country").Value = "SI";
+            XElement unit = input.Root.Element("Items").Element("Item").Element("Unit");
+            unit.Value = "KGM";
+
+            Assert.Equal("", Export(input, ubl));
+
+            XElement root = XDocument.Load(ubl).Root;
+            Assert.Equal("USD", root.Element(Cbc + "DocumentCurrencyCode").Value);
+            Assert.Equal("USD", root.Element(Cac + "LegalMonetaryTotal").Element(Cbc + "PayableAmount").Attribute("currencyID").Value);
+            Assert.Equal("SI", root.Element(Cac + "AccountingCustomerParty").Descendants(Cbc + "IdentificationCode").Single().Value);
+            Assert.Equal("KGM", root.Element(Cac + "InvoiceLine").Element(Cbc + "InvoicedQuantity").Attribute("unitCode").Value);
+
+            unit.Value = "XYZ";
+            File.Delete(ubl);
+            Export(input, ubl, "OutFilePath=" + response);
+
+            Assert.False(File.Exists(ubl));
+            Assert.StartsWith("[BR23]", XDocument.Load(response).Root.Element("Message").Value);
+        }
+
         [Fact]
         public void SchemaCheck_ModelElementsFollowUblOrder()
         {
