@@ -44,32 +44,32 @@ namespace obdaDor.Tests
         {
             using (TestDb lDb = new TestDb())
             {
-                string lText = lDb.Export("RptCuttingList");
-                string[] lPages = lText.Split('\f');
+                string[] lPages = lDb.Export("RptCuttingList").Split('\f');
+                // each cutting list's pages by its heading: where the page breaks fall depends on text measuring
+                Func<string, string> lList = pNumber => string.Join("\f", lPages.Where(p => p.Contains("REZNA LISTA " + pNumber + "/2024")));
+                string l105 = lList("105"), l112 = lList("112"), l118 = lList("118");
 
-                Assert.Equal(4, lPages.Length);
-                Assert.Contains("REZNA LISTA 105/2024", lPages[0]);
-                Assert.Contains("Kupac: Građevinar d.o.o., Savska 5, 10000 Zagreb", lText);    // CustomerNameFormat
-                Assert.Contains("Datum isporuke: 15.03.2024.   Objekt: Stambena zgrada Savica", lText);
-                Assert.Contains("Hitno: isporuka do 15.03. Proizvodnja: zavariti u ponedjeljak", lText); // PlNotes
-                Assert.Contains("PU pjena 750 ml", lText);                                     // extra components
-                Assert.Contains("1. Prozor dvokrilni 1200x1400  Kol: 4  [Salamander S70]", lText); // PositionName, SeriesNames
-                Assert.Contains("HS1  Temeljni lak, Završni lak mat", lText);                  // varnishes
-                Assert.Contains("AR-20\t1.400\t45/45\t8", lText);                              // profiles, 2 x 4 units
-                Assert.Contains("Armatura čelik 20 mm\t1.150\t8", lText);                      // container: fittings + reinforcements
-                Assert.Contains("Klupčica unutarnja\t4", lText);                               // container: gaskets + equipment
-                Assert.Contains("Kolica\tHS-KL", lText);                                       // fittings subgroups
-                Assert.Contains("Pogon\tMotor Somfy", lText);                                  // rollers configs
-                Assert.Contains("Lamele grilje pomične", lText);                               // zaluzine
-                Assert.Contains("RN112-001", lText);                                           // item barcode
-                Assert.Contains("Montaža na 2. katu  Sustav: provjeriti mjere na objektu", lText);  // PositionNotes: note, (no PN note), sys note
-                Assert.Contains("Staklo sa zaštitnom folijom", lText);                         // PN note of 105/3
-                Assert.Contains("Broj okvira: 7 Broj krila: 10 Broj roleta: 4 Broj vratiju: 2 Broj prozora: 5 Broj grilja: 0 Broj kliznih: 0", lText);
-                Assert.Contains("Broj grilja: 3", lPages[2]);
-                Assert.Contains("Broj kliznih: 1", lPages[3]);
-                Assert.Contains("Radni nalog: 118/2024", lPages[3]);
+                Assert.Contains("Kupac: Građevinar d.o.o., Savska 5, 10000 Zagreb", l105);    // CustomerNameFormat
+                Assert.Contains("Datum isporuke: 15.03.2024.   Objekt: Stambena zgrada Savica", l105);
+                Assert.Contains("Hitno: isporuka do 15.03. Proizvodnja: zavariti u ponedjeljak", l105); // PlNotes
+                Assert.Contains("PU pjena 750 ml", l105);                                     // extra components
+                Assert.Contains("1. Prozor dvokrilni 1200x1400  Kol: 4  [Salamander S70]", l105); // PositionName, SeriesNames
+                Assert.Contains("HS1  Temeljni lak, Završni lak mat", l118);                  // varnishes
+                Assert.Contains("AR-20\t1.400\t45/45\t8", l105);                              // profiles, 2 x 4 units
+                Assert.Contains("Armatura čelik 20 mm\t1.150\t8", l105);                      // container: fittings + reinforcements
+                Assert.Contains("Klupčica unutarnja\t4", l105);                               // container: gaskets + equipment
+                Assert.Contains("Kolica\tHS-KL", l118);                                       // fittings subgroups
+                Assert.Contains("Pogon\tMotor Somfy", l105);                                  // rollers configs
+                Assert.Contains("Lamele grilje pomične", l112);                               // zaluzine
+                Assert.Contains("RN112-001", l112);                                           // item barcode
+                Assert.Contains("Montaža na 2. katu  Sustav: provjeriti mjere na objektu", l105);  // PositionNotes: note, (no PN note), sys note
+                Assert.Contains("Staklo sa zaštitnom folijom", l105);                         // PN note of 105/3
+                Assert.Contains("Broj okvira: 7 Broj krila: 10 Broj roleta: 4 Broj vratiju: 2 Broj prozora: 5 Broj grilja: 0 Broj kliznih: 0", l105);
+                Assert.Contains("Broj grilja: 3", l112);
+                Assert.Contains("Broj kliznih: 1", l118);
+                Assert.Contains("Radni nalog: 118/2024", l118);
                 // 112 has no notes: no "Napomene" heading left over from 105 (mended in RptCuttingList.2.cs)
-                Assert.DoesNotContain("Napomene", lPages.Single(p => p.Contains("REZNA LISTA 112/2024")));
+                Assert.DoesNotContain("Napomene", l112);
             }
         }
 
