@@ -79,7 +79,8 @@ namespace Milenex.Invoices.Exports
 				else
 				{
 					// Spremi XML
-					lXml.Save(pPath);
+					if (!pPath.IsEmpty())
+						lXml.Save(pPath);
 				}
 			}
 		}
