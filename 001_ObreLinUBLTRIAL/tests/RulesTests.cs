@@ -83,6 +83,7 @@ namespace ObreLin.Tests
         [InlineData("TaxAmount", "[BRCO17]")]
         [InlineData("TransferredVAT", "[CST04]")]
         [InlineData("Profile", "[CST05]")]
+        [InlineData("IssueDate", "[BR03]")]
         public void BusinessRules_BrokenInvoice_ReportsTheRule(string pBreak, string pRule)
         {
             SInvoice inv = SampleSInvoice();
@@ -97,6 +98,11 @@ namespace ObreLin.Tests
                 case "TaxAmount": inv.Taxes[0].TaxAmount = 30; break;
                 case "TransferredVAT": inv.TaxType = "AE"; inv.Customer.PdvId = null; break;
                 case "Profile": inv.ProfileID = "P99"; break;
+                case "IssueDate":
+                    XDocument input = XDocument.Load(TestEnv.SampleInvoice);
+                    input.Root.Element("IssueDate").Value = "31.13.2024.";
+                    inv = new InvoiceConverterFina().GetSInvoice(input);
+                    break;
             }
 
             Assert.Contains(Validate(inv), m => m.StartsWith(pRule));

@@ -77,7 +77,10 @@ namespace Milenex.Invoices.Utilities
             }
             else
             {
-                Int32.TryParse(lStr, out lValue);
+                if (Double.TryParse(lStr, out lValueDbl))
+                {
+                    Int32.TryParse(Math.Round(lValueDbl, MidpointRounding.AwayFromZero).ToStr(""), out lValue);
+                }
             }
 
             return lValue;
@@ -102,7 +105,10 @@ namespace Milenex.Invoices.Utilities
             }
 
             DateTime _value;
-            DateTime.TryParse(pValue.ToStr(""), out _value);
+            if (!DateTime.TryParse(pValue.ToStr(""), out _value))
+            {
+                return lValue;
+            }
             return _value;
         }
 
@@ -115,7 +121,10 @@ namespace Milenex.Invoices.Utilities
             }
 
             DateTime _value;
-            DateTime.TryParse(pValue.ToStr(""), out _value);
+            if (!DateTime.TryParse(pValue.ToStr(""), out _value))
+            {
+                return lValue;
+            }
             return _value.Date;
         }
 
@@ -132,7 +141,10 @@ namespace Milenex.Invoices.Utilities
                 return lValue;
             }
 
-            Double.TryParse(pValue.ToString().PurifyString(".", ","), out lValue);
+            if (!Double.TryParse(pValue.ToString().PurifyString(".", ","), out lValue))
+            {
+                lValue = pDefaultValue;
+            }
             return lValue;
         }
 
@@ -170,7 +182,10 @@ namespace Milenex.Invoices.Utilities
                 pValue = false;
             }
 
-            Boolean.TryParse(ToStr(pValue, ""), out lValue);
+            if (!Boolean.TryParse(ToStr(pValue, ""), out lValue))
+            {
+                lValue = pDefaultValue;
+            }
             return lValue;
         }
         #endregion
