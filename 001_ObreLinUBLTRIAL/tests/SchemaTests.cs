@@ -47,11 +47,13 @@ namespace ObreLin.Tests
             XDocument input = XDocument.Load(TestEnv.SampleInvoice);
             input.Root.Element("IssueDate").Remove();
 
-            string output = Export(input, ubl, "ValidateBussinessRules=0");
+            string response = Path.Combine(Path.GetDirectoryName(ubl), "response.xml");
+            string output = Export(input, ubl, "ValidateBussinessRules=0", "OutFilePath=" + response);
 
             Assert.Contains("Validation error", output);
             Assert.Contains("IssueDate", output);
-            Assert.True(File.Exists(ubl));
+            Assert.False(File.Exists(ubl));
+            Assert.Contains("IssueDate", XDocument.Load(response).Root.Element("Message").Value);
         }
 
         [Fact]

@@ -44,14 +44,24 @@ namespace Milenex.Invoices.Validators
             lSettings.ValidationFlags |= XmlSchemaValidationFlags.ProcessSchemaLocation;
             lSettings.ValidationFlags |= XmlSchemaValidationFlags.ReportValidationWarnings;
             lSettings.Schemas.Add(InvoiceXmlConstants.NamespaceRoot.NamespaceName, AppInParameters.XmlSchemaLocation);
-            lSettings.ValidationEventHandler += new ValidationEventHandler(ValidationCallBack);
+            ValidateMessages = new List<string>();
+            bool lValid = true;
+            lSettings.ValidationEventHandler += (sender, args) =>
+            {
+                ValidationCallBack(sender, args);
+                if (args.Severity == XmlSeverityType.Error)
+                {
+                    lValid = false;
+                    ValidateMessages.Add(args.Message);
+                }
+            };
 
             XmlReader lReader;
             lReader = XmlReader.Create(lDoc.CreateReader(), lSettings);
             while (lReader.Read())
                 ;
 
-            return true;
+            return lValid;
         }
 
         static void ValidationCallBack(object sender, ValidationEventArgs args)
