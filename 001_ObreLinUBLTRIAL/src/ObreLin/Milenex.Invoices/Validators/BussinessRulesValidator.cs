@@ -109,7 +109,7 @@ namespace Milenex.Invoices.Validators
 
         private void Validate(Invoice pInvoice, bool pIsEUStandard = true)
         {
-            if (pInvoice.PaymentMeans == null || pInvoice.PaymentMeans[0].PayeeFinancialAccount == null
+            if (pInvoice.PaymentMeans == null || !pInvoice.PaymentMeans.Any() || pInvoice.PaymentMeans[0].PayeeFinancialAccount == null
                  || pInvoice.PaymentMeans[0].PayeeFinancialAccount.ID == null)
             {
                 ValidateMessages.Add(Messages.GetMessage(MessageType.CST01));
