@@ -91,11 +91,11 @@ namespace Milenex.Invoices.Exports
             if (pInvoice.InvoicePeriod != null)
                 element.Add(CreateInvoicePeriodElement(pInvoice.InvoicePeriod));
 
-            if (pInvoice.AccountingCustomerParty != null)
-                element.Add(CreateCustomerPartyElement(pInvoice.AccountingCustomerParty, InvoiceXmlConstants.TagAccountingCustomerParty));
-
             if (pInvoice.AccountingSupplierParty != null)
                 element.Add(CreateSupplierPartyElement(pInvoice.AccountingSupplierParty, InvoiceXmlConstants.TagAccountingSupplierParty));
+
+            if (pInvoice.AccountingCustomerParty != null)
+                element.Add(CreateCustomerPartyElement(pInvoice.AccountingCustomerParty, InvoiceXmlConstants.TagAccountingCustomerParty));
 
             if (pInvoice.PayeeParty != null)
                 element.Add(CreatePartyElement(pInvoice.PayeeParty, InvoiceXmlConstants.TagPayeeParty));
@@ -112,11 +112,11 @@ namespace Milenex.Invoices.Exports
             if (pInvoice.AllowanceCharges != null)
                 element.Add(CreateAllowanceChargesElements(pInvoice.AllowanceCharges, InvoiceXmlConstants.TagAllowanceCharge));
 
-            if (pInvoice != null)
-                element.Add(CreateLegalMonetaryTotalElement(pInvoice));
-
             if (pInvoice.TaxTotals != null)
                 element.Add(CreateTaxTotalsElements(pInvoice.TaxTotals, InvoiceXmlConstants.TagTaxTotal));
+
+            if (pInvoice != null)
+                element.Add(CreateLegalMonetaryTotalElement(pInvoice));
 
             if (pInvoice.InvoiceLines != null)
                 element.Add(CreateInvoiceLinesElements(pInvoice.InvoiceLines));
@@ -930,7 +930,7 @@ namespace Milenex.Invoices.Exports
                 element.Add(CreateElement(InvoiceXmlConstants.TagAllowanceChargeAccountingCost, pAllowanceCharge.AccountingCost));
 
             if (pAllowanceCharge.TaxCategories != null)
-                element.Add(CreateElement(InvoiceXmlConstants.TagAllowanceChargeTaxCategory, pAllowanceCharge.TaxCategories));
+                element.Add(CreateTaxCategoriesElements(pAllowanceCharge.TaxCategories, InvoiceXmlConstants.TagAllowanceChargeTaxCategory));
 
             return element;
         }
