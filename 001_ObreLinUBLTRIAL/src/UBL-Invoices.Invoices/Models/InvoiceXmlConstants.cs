@@ -50,7 +50,7 @@ namespace Milenex.Invoices.Models
         public static readonly XName TagContractDocumentReference = NamespaceCac + "ContractDocumentReference";
         public static readonly XName TagAdditionalDocumentReference = NamespaceCac + "AdditionalDocumentReference";
         public static readonly XName TagProjectReference = NamespaceCac + "ProjectReference";
-        public static readonly XName TagAllowanceCharge = NamespaceCac + "AllowanceCharges";
+        public static readonly XName TagAllowanceCharge = NamespaceCac + "AllowanceCharge";
         public static readonly XName TagDeliveryTerms = NamespaceCac + "DeliveryTerms";
 
         public static readonly XName TagUBLExtensions = NamespaceExt + "UBLExtensions";
