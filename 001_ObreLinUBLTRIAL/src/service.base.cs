@@ -53,7 +53,7 @@ namespace Milenex.Invoices.WebServices {
         /// <summary>
         /// Osnovni URI pri klicanju SI-FIN servisa. To je ponavadi pot do spletne aplikacije.
         /// </summary>
-        public Uri BaseUri { get; set; } = new Uri("http://demo.moj-eracun.hr/hr/");
+        public Uri BaseUri { get; set; } = new Uri("https://demo.moj-eracun.hr/hr/");
         /// <summary>
         /// Metoda za klicanje SEND SI-FIN servisa, ki pošlje elektronski račun prejemniku.
         /// </summary>
