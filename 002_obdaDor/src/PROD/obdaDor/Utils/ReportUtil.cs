@@ -231,17 +231,17 @@ namespace obdaDor.Utils
                 else if (lControl.Name.Equals("rtxtHeaderLeft"))
                 {
                     ((RichTextBox)lControl).Visible = !pUseShortVersion;
-                    ((RichTextBox)lControl).Height = 0;
+                    ((RichTextBox)lControl).Height = pUseShortVersion ? 0 : this.PageHeaderHeight;
                 }
                 else if (lControl.Name.Equals("rtxtHeaderRight"))
                 {
                     ((RichTextBox)lControl).Visible = !pUseShortVersion;
-                    ((RichTextBox)lControl).Height = 0;
+                    ((RichTextBox)lControl).Height = pUseShortVersion ? 0 : this.PageHeaderHeight;
                 }
                 else if (lControl.Name.Equals("picLogo"))
                 {
                     ((Picture)lControl).Visible = !pUseShortVersion;
-                    ((Picture)lControl).Height = 0;
+                    ((Picture)lControl).Height = pUseShortVersion ? 0 : this.PageHeaderHeight;
                 }
             }
 			this.Report.Sections["pageHeader"].Height = pUseShortVersion ? 0.01f : this.PageHeaderHeight;
