@@ -22,6 +22,7 @@ namespace obdaDor.Utils
             this.ReportSettings = pReportSettings;
             this.Report = pReport;
             this.ReportPermissions = this.GetPermissions();
+            this.ReportDefaultPermissions = new List<Permission>();
         }
 
         public void SetControlPermission(ARControl pControl)
