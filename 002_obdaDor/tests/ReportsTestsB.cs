@@ -42,6 +42,15 @@ namespace obdaDor.Tests
         }
 
         [Fact]
+        public void Invoice_PaymentNotes_ShowWithoutThePaymentsHeader()
+        {
+            using (TestDb lDb = new TestDb("UPDATE tblReportPostavke SET Vrijednost = 'Caption,Footer' WHERE Report = 'RptInvoice' AND Varijabla = 'PaymentRecapitulationViewType';"))
+            {
+                Assert.Contains("05.04.2024.\t2.004,60\tUplata - zatvaranje računa", lDb.Export("RptInvoice"));
+            }
+        }
+
+        [Fact]
         public void InvoiceRecapitulationList_HeadlessExport_HoldsGroupsSubtotalsAndTotal()
         {
             using (TestDb lDb = new TestDb())

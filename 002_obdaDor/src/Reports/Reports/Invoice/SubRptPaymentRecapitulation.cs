@@ -125,7 +125,7 @@ namespace obdaDor.Reports.Invoice
             lblSum.Width = txtSum.Width;
 
             // Textboxs-visibility
-            txtNote.Visible = lblNote.Visible;
+            txtNote.Visible = IsShowNote;
 
             //Lines
             lineHeader.X2 = PrintWidth;
