@@ -94,6 +94,15 @@ namespace obdaDor.Tests
         }
 
         [Fact]
+        public void CuttingList_SubReportsDataRowWithEmptyFontSize_PrintsInTheDefaultSize()
+        {
+            using (TestDb lDb = new TestDb("UPDATE tblReportPostavke SET Vrijednost = replace(Vrijednost, 'Note;8;All;9', 'Note;8;All;') WHERE Report = 'RptCuttingList' AND Varijabla = 'SubReportsData';"))
+            {
+                Assert.Equal(8f, Texts(Run(lDb, "RptCuttingList")).First(t => t.Text.StartsWith("Montaža na 2. katu")).Font.Size);
+            }
+        }
+
+        [Fact]
         public void MaterialList_HeadlessExport_HoldsGroupsColumnsAndTotals()
         {
             using (TestDb lDb = new TestDb())

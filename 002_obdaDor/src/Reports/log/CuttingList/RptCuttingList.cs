@@ -423,7 +423,7 @@ namespace obdaDor.Reports.CuttingList
                                     Utils.Utils.ToStr(mSubRow.Split(new char[] { ';' })[2], ""),
                                     false,
                                     "",
-                                    mSubRow.Split(new char[] { ';' }).Length > 3 ? Utils.Utils.ToFloat(mSubRow.Split(new char[] { ';' })[3], -1) : 8
+                                    mSubRow.Split(new char[] { ';' }).Length > 3 ? Utils.Utils.ToFloat(mSubRow.Split(new char[] { ';' })[3], 8) : 8
                                    );
             }
 
@@ -507,7 +507,8 @@ namespace obdaDor.Reports.CuttingList
                 if ((mLevel != Utils.Utils.ToInt(mRow["Level"], -1, true) || Utils.Utils.ToStr(mRow["Show"], "").Equals("All")) && mAdd)
                     mReturn++;
 
-                mLevel = Utils.Utils.ToInt(mRow["Level"], -1, true);
+                if (mAdd)
+                    mLevel = Utils.Utils.ToInt(mRow["Level"], -1, true);
             }
 
             return mReturn;
