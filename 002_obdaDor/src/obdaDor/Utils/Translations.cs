@@ -397,9 +397,9 @@ namespace obdaDor.Utils
                 lControlName = lReport.Name + "_" + lControlName;
                 lReport = lReport.ParentReport;
             }
-            while (lReport.ParentReport != null);
+            while (lReport != null);
 
-            return lControlName + "_" + pControlName;
+            return lControlName + pControlName;
         }
 
         /// <summary>
