@@ -54,7 +54,11 @@ namespace obdaDor.Utils
             }
             else
             {
-                int.TryParse(lStrValue, out lRet);
+                int lParsed;
+                if (double.TryParse(lStrValue, out lValue) && int.TryParse(Math.Round(lValue, MidpointRounding.AwayFromZero).ToStr(), out lParsed))
+                {
+                    lRet = lParsed;
+                }
             }
             return lRet;
         }
@@ -88,7 +92,10 @@ namespace obdaDor.Utils
             }
             else
             {
-                long.TryParse(lStrValue, out lRet);
+                if (!long.TryParse(lStrValue, out lRet))
+                {
+                    lRet = pDefaultValue;
+                }
             }
             return lRet;
         }
@@ -122,7 +129,10 @@ namespace obdaDor.Utils
             }
             else
             {
-                byte.TryParse(lStrValue, out lRet);
+                if (!byte.TryParse(lStrValue, out lRet))
+                {
+                    lRet = pDefaultValue;
+                }
             }
             return lRet;
         }
@@ -142,7 +152,10 @@ namespace obdaDor.Utils
                 return lRet;
             }
 
-            double.TryParse(pValue.ToString().PurifyString(".", ""), out lRet);
+            if (!double.TryParse(pValue.ToString().PurifyString(".", ""), out lRet))
+            {
+                lRet = pDefaultValue;
+            }
             return lRet;
         }
 
@@ -161,7 +174,10 @@ namespace obdaDor.Utils
                 return lRet;
             }
 
-            float.TryParse(pValue.ToString().PurifyString(".", ""), out lRet);
+            if (!float.TryParse(pValue.ToString().PurifyString(".", ""), out lRet))
+            {
+                lRet = pDefaultValue;
+            }
             return lRet;
         }
 
@@ -180,7 +196,10 @@ namespace obdaDor.Utils
                 return lRet;
             }
 
-            decimal.TryParse(pValue.ToString().PurifyString(".", ""), out lRet);
+            if (!decimal.TryParse(pValue.ToString().PurifyString(".", ""), out lRet))
+            {
+                lRet = pDefaultValue;
+            }
             return lRet;
         }
 
@@ -200,9 +219,12 @@ namespace obdaDor.Utils
             }
 
             DateTime lDate;
-            DateTime.TryParse(ToStr(pValue), out lDate);
+            if (DateTime.TryParse(ToStr(pValue), out lDate))
+            {
+                lRet = lDate;
+            }
 
-            return lDate;
+            return lRet;
         }
 
         /// <summary>
@@ -228,7 +250,10 @@ namespace obdaDor.Utils
                 pValue = false;
             }
 
-            bool.TryParse(ToStr(pValue), out lRet);
+            if (!bool.TryParse(ToStr(pValue), out lRet))
+            {
+                lRet = pDefaultValue;
+            }
             return lRet;
         }
 
