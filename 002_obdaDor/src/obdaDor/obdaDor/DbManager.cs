@@ -312,12 +312,21 @@ namespace obdaDor.DbLayer
                 if (Connection.DataProvider == DataProvider.ODBC)
                 {
                     // ODBC knows only positional '?' markers: bind the @named parameters in the order the command text names them
-                    lParameters = Regex.Matches(pCommandText, @"@\w+").Cast<Match>().Select(m => GetParameter(m.Value)).ToArray();
-                    _dbCommand.CommandText = Regex.Replace(pCommandText, @"@\w+", "?");
+                    List<IDataParameter> lBound = new List<IDataParameter>();
+                    foreach (Match m in Regex.Matches(pCommandText, @"@\w+"))
+                    {
+                        IDataParameter lParam = GetParameter(m.Value);
+                        if (lParam != null)
+                        {
+                            lBound.Add(lBound.Contains(lParam) ? (IDataParameter)((ICloneable)lParam).Clone() : lParam);
+                        }
+                    }
+                    lParameters = lBound.ToArray();
+                    _dbCommand.CommandText = Regex.Replace(pCommandText, @"@\w+", m => GetParameter(m.Value) != null ? "?" : m.Value);
                 }
                 foreach (IDataParameter item in lParameters)
                 {
-                    if (item.Direction == ParameterDirection.InputOutput && item.Value == null)
+                    if (item.Value == null)
                     {
                         item.Value = DBNull.Value;
                     }
@@ -332,7 +341,7 @@ namespace obdaDor.DbLayer
             pCommand.Parameters.Clear();
             foreach (IDataParameter item in pCommandParameters)
             {
-                if (item.Direction == ParameterDirection.InputOutput && item.Value == null)
+                if (item.Value == null)
                 {
                     item.Value = DBNull.Value;
                 }
