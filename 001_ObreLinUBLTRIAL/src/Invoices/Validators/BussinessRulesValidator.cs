@@ -243,7 +243,7 @@ namespace Milenex.Invoices.Validators
                 }
             }
 
-            double lineExtension = 0, invoiceLineTotalAmount = 0, invoiceAllowanceDiscountSum = 0, invoiceAllowanceCostSum = 0, taxPayment = 0, invoiceTaxTotalPayment = 0,
+            double lineExtension = 0, invoiceLineTotalAmount = 0, invoiceAllowanceDiscountSum = 0, invoiceAllowanceCostSum = 0, taxExclusiveAmount = 0, taxInclusiveAmount = 0,
                 prepaidPayment = 0, payRounding = 0, payable = 0;
             if (pInvoice.LegalMonetaryTotal != null)
             {
@@ -264,12 +264,12 @@ namespace Milenex.Invoices.Validators
 
                 if (pInvoice.LegalMonetaryTotal.TaxExclusiveAmount != null && pInvoice.LegalMonetaryTotal.TaxExclusiveAmount.Amount.HasValue)
                 {
-                    taxPayment = pInvoice.LegalMonetaryTotal.TaxExclusiveAmount.Amount.Value;
+                    taxExclusiveAmount = pInvoice.LegalMonetaryTotal.TaxExclusiveAmount.Amount.Value;
                 }
 
                 if (pInvoice.LegalMonetaryTotal.TaxInclusiveAmount != null && pInvoice.LegalMonetaryTotal.TaxInclusiveAmount.Amount.HasValue)
                 {
-                    invoiceTaxTotalPayment = pInvoice.LegalMonetaryTotal.TaxInclusiveAmount.Amount.Value;
+                    taxInclusiveAmount = pInvoice.LegalMonetaryTotal.TaxInclusiveAmount.Amount.Value;
                 }
 
                 if (pInvoice.LegalMonetaryTotal.PrepaidAmount != null && pInvoice.LegalMonetaryTotal.PrepaidAmount.Amount.HasValue)
@@ -290,7 +290,7 @@ namespace Milenex.Invoices.Validators
 
             ValidateInvoiceLines(pInvoice.InvoiceLines, out var invoiceLineSum);
             ValidateInvoiceAllowanceCharges(pInvoice.AllowanceCharges, out var allowanceChargeDiscountSum, out var allowanceChargeCostSum);
-            ValidateInvoiceTaxTotals(pInvoice.TaxTotals, pInvoice.AccountingSupplierParty, pInvoice.AccountingCustomerParty, pIsEUStandard, out var totalTaxPayment);
+            ValidateInvoiceTaxTotals(pInvoice.TaxTotals, pInvoice.AccountingSupplierParty, pInvoice.AccountingCustomerParty, pIsEUStandard, out var totalTaxAmount);
 
             if (pInvoice.AccountingSupplierParty?.Party?.PartyTaxSchemes != null 
                 && !pInvoice.AccountingSupplierParty.Party.PartyTaxSchemes.IsEmpty() 
@@ -316,17 +316,17 @@ namespace Milenex.Invoices.Validators
                 ValidateMessages.Add(Messages.GetMessage(MessageType.BRCO12));
             }
 
-            if (taxPayment.Round(2) != (invoiceLineSum - allowanceChargeDiscountSum + allowanceChargeCostSum).Round(2))
+            if (taxExclusiveAmount.Round(2) != (invoiceLineSum - allowanceChargeDiscountSum + allowanceChargeCostSum).Round(2))
             {
                 ValidateMessages.Add(Messages.GetMessage(MessageType.BRCO13));
             }
 
-            if (invoiceTaxTotalPayment.Round(2) != (taxPayment + totalTaxPayment).Round(2))
+            if (taxInclusiveAmount.Round(2) != (taxExclusiveAmount + totalTaxAmount).Round(2))
             {
                 ValidateMessages.Add(Messages.GetMessage(MessageType.BRCO15));
             }
 
-            if (payable.Round(2) != (invoiceTaxTotalPayment - prepaidPayment + payRounding).Round(2))
+            if (payable.Round(2) != (taxInclusiveAmount - prepaidPayment + payRounding).Round(2))
             {
                 ValidateMessages.Add(Messages.GetMessage(MessageType.BRCO16));
             }
@@ -382,23 +382,23 @@ namespace Milenex.Invoices.Validators
             {
                 return;
             }
-            double taxableSubAmount = 0;
+            double subtotalsTaxAmount = 0;
             double taxAmount = 0;
-            double subTaxAmount = 0;
+            double taxTotalAmount = 0;
 
             foreach (TaxTotalType taxTotal in pInvoiceTaxTotals)
             {
-                taxableSubAmount = 0;
-                subTaxAmount = 0;
+                subtotalsTaxAmount = 0;
+                taxTotalAmount = 0;
                 if (taxTotal.TaxAmount != null)
                 {
                     if (taxTotal.TaxAmount.Amount.HasValue)
                     {
-                        subTaxAmount = taxTotal.TaxAmount.Amount.Value;
+                        taxTotalAmount = taxTotal.TaxAmount.Amount.Value;
                     }
                 }
 
-                pTaxAmount += subTaxAmount;
+                pTaxAmount += taxTotalAmount;
                 if (!taxTotal.TaxSubtotal.IsEmpty())
                 {
                     foreach (TaxSubTotalType taxSubTotal in taxTotal.TaxSubtotal)
@@ -409,7 +409,7 @@ namespace Milenex.Invoices.Validators
                             if (taxSubTotal.TaxAmount.Amount.HasValue)
                             {
                                 taxAmount = taxSubTotal.TaxAmount.Amount.Value;
-                                taxableSubAmount += taxAmount;
+                                subtotalsTaxAmount += taxAmount;
                             }
                         }
 
@@ -443,7 +443,7 @@ namespace Milenex.Invoices.Validators
                     }
                 }
 
-                if (taxableSubAmount.Round(2) != subTaxAmount.Round(2))
+                if (subtotalsTaxAmount.Round(2) != taxTotalAmount.Round(2))
                 {
                     this.ValidateMessages.Add(Messages.GetMessage(MessageType.BRCO14));
                 }
