@@ -74,7 +74,7 @@ namespace Milenex.Invoices.WebServices.ePoslovanje
 
 			var lData = new Dictionary<string, object>()
 			{
-				["NewStatus"] = 45,
+				["NewStatus"] = (int)DocumentStateType.Cancelled,
 				["ChangeTime"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fffffffzzz"),
 			};
 			return Execute(CreateParameters(lData), DocumentActionPath, WebServiceMethodType, pInvoiceID.ToStr(""), "application/json", pResponseType: EPoslovanjeResponseType.DocumentActionResponse);
