@@ -107,11 +107,11 @@ namespace ObreLin.Converters
                 {
                     list.Add(new SDiscount
                     {
-                        BaseAmount = element.Element("BaseAmount") != null ? element.Element("BaseAmount").Value.ToDbl2() : (double?)null,
-                        Discount = element.Element("Discount") != null ? element.Element("Discount").Value.ToDbl2() : (double?)null,
-                        DiscountAmount = element.Element("DiscountAmount") != null ? element.Element("DiscountAmount").Value.ToDbl2() : (double?)null,
+                        BaseAmount = element.Element("BaseAmount") != null ? element.Element("BaseAmount").Value.ToDbl2() : null,
+                        Discount = element.Element("Discount") != null ? element.Element("Discount").Value.ToDbl2() : null,
+                        DiscountAmount = element.Element("DiscountAmount") != null ? element.Element("DiscountAmount").Value.ToDbl2() : null,
                         DiscountReason = element.Element("DiscountReason") != null ? element.Element("DiscountReason").Value.ToStr() : null,
-                        Tax = element.Element("Tax") != null ? element.Element("Tax").Value.ToDbl2() : (double?)null
+                        Tax = element.Element("Tax") != null ? element.Element("Tax").Value.ToDbl2() : null
                     });
                 }
 
@@ -125,9 +125,9 @@ namespace ObreLin.Converters
                 {
                     list.Add(new STax
                     {
-                        BaseAmount = element.Element("BaseAmount") != null ? element.Element("BaseAmount").Value.ToDbl2() : (double?)null,
-                        Tax = element.Element("Tax") != null ? element.Element("Tax").Value.ToDbl2() : (double?)null,
-                        TaxAmount = element.Element("TaxAmount") != null ? element.Element("TaxAmount").Value.ToDbl2() : (double?)null
+                        BaseAmount = element.Element("BaseAmount") != null ? element.Element("BaseAmount").Value.ToDbl2() : null,
+                        Tax = element.Element("Tax") != null ? element.Element("Tax").Value.ToDbl2() : null,
+                        TaxAmount = element.Element("TaxAmount") != null ? element.Element("TaxAmount").Value.ToDbl2() : null
                     });
                 }
 
@@ -144,13 +144,13 @@ namespace ObreLin.Converters
                     {
                         Id = element.Element("ID")?.Value,
                         Name = element.Element("Name")?.Value,
-                        Quantity = element.Element("Quantity") != null ? element.Element("Quantity").Value.ToDbl2() : (double?)null,
+                        Quantity = element.Element("Quantity") != null ? element.Element("Quantity").Value.ToDbl2() : null,
                         Unit = element.Element("Unit")?.Value,
-                        Price = element.Element("Price") != null ? element.Element("Price").Value.ToDbl2() : (double?)null,
-                        Discount = element.Element("Discount") != null ? element.Element("Discount").Value.ToDbl2() : (double?)null,
-                        DiscountPrice = element.Element("DiscountPrice") != null ? element.Element("DiscountPrice").Value.ToDbl2() : (double?)null,
-                        Tax = element.Element("Tax") != null ? element.Element("Tax").Value.ToDbl2() : (double?)null,
-                        Amount = element.Element("Amount") != null ? element.Element("Amount").Value.ToDbl2() : (double?)null
+                        Price = element.Element("Price") != null ? element.Element("Price").Value.ToDbl2() : null,
+                        Discount = element.Element("Discount") != null ? element.Element("Discount").Value.ToDbl2() : null,
+                        DiscountPrice = element.Element("DiscountPrice") != null ? element.Element("DiscountPrice").Value.ToDbl2() : null,
+                        Tax = element.Element("Tax") != null ? element.Element("Tax").Value.ToDbl2() : null,
+                        Amount = element.Element("Amount") != null ? element.Element("Amount").Value.ToDbl2() : null
                     });
                 }
 

@@ -307,11 +307,9 @@ namespace ObreLin.Converters
 
             List<AllowanceChargeType> result = new List<AllowanceChargeType>();
 
-            AllowanceChargeType allowance = null;
-
             foreach (SDiscount discount in pDiscounts)
             {
-                allowance = new AllowanceChargeType
+                result.Add(new AllowanceChargeType
                 {
                     ChargeIndicator = false,
                     MultiplierFactorNumeric = discount.Discount,
@@ -325,9 +323,7 @@ namespace ObreLin.Converters
                     {
                         GetTaxCategory(pTaxCategory, discount.Tax, pTaxExemptionReason, pCountry)
                     }
-                };
-
-                result.Add(allowance);
+                });
             }
 
             return result;

@@ -254,10 +254,8 @@ namespace Milenex.Invoices.Exports
 			// Float
 			if (pValue is double)
 			{
-				double lValueDouble = (double)pValue;
-
 				if (pXmlDefinition.NumOfDecimals != null)
-					pValue = lValueDouble.FormatNumber((int)pXmlDefinition.NumOfDecimals);
+					pValue = ((double)pValue).FormatNumber((int)pXmlDefinition.NumOfDecimals);
 			}
 			else
 

@@ -156,8 +156,7 @@ namespace Milenex.Invoices.Utilities
             }
 
             double lTempValue;
-            bool lIsParsed = Double.TryParse(pValue.ToString().PurifyString(".", ","),out lTempValue);
-            if (lIsParsed)
+            if (Double.TryParse(pValue.ToString().PurifyString(".", ","),out lTempValue))
             {
                 return lTempValue;
             }
@@ -229,7 +228,7 @@ namespace Milenex.Invoices.Utilities
             double lDecimalConversionNumber = Math.Pow(10, pNumDecimals + 1);
 
             return Math.Round(
-                Convert.ToDecimal(Math.Truncate((decimal)pValue * (decimal)lDecimalConversionNumber) / (decimal)(lDecimalConversionNumber)),
+                Math.Truncate((decimal)pValue * (decimal)lDecimalConversionNumber) / (decimal)(lDecimalConversionNumber),
                 pNumDecimals
                 , pMode)
                 .ToDbl();

@@ -54,8 +54,7 @@ namespace Milenex.Invoices.WebServices.Bases
         protected XDocument GetXml()
         {
             XDocument xml = new XDocument(new XDeclaration("1.0", "UTF-8", ""));
-            XElement response = new XElement("Response", new XAttribute("Type", Type.ToString()));
-            xml.Add(response);
+            xml.Add(new XElement("Response", new XAttribute("Type", Type.ToString())));
             return xml;
         }
     }
