@@ -13,7 +13,7 @@ using Xunit;
 namespace ObreLin.Tests
 {
     /// <summary>
-    /// Issue 4: EXPORT's XML schema check against the local UBL 2.1 schema, through Program.Main.
+    /// EXPORT's XML schema check against the local UBL 2.1 schema, through Program.Main.
     /// </summary>
     public class SchemaTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace ObreLin.Tests
 {
     /// <summary>
-    /// The jobs of issue 2 as a user runs them: through Program.Main.
+    /// EXPORT, TEST and the HELP/CLS/EXIT loop as a user runs them: through Program.Main.
     /// </summary>
     public class StartTests
     {

@@ -15,7 +15,7 @@ using Xunit;
 namespace ObreLin.Tests
 {
     /// <summary>
-    /// The web-service jobs of issue 3 through Program.Main against the eRacunService stand-in (a new one per test),
+    /// SEND, RESEND, CANCEL, MARK_PAID, GET_INFO and GET through Program.Main against the eRacunService stand-in (a new one per test),
     /// then how the clients read the services' answers.
     /// </summary>
     public class WebServiceTests : IDisposable

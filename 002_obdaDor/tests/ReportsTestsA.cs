@@ -68,7 +68,7 @@ namespace obdaDor.Tests
                 Assert.Contains("Broj grilja: 3", l112);
                 Assert.Contains("Broj kliznih: 1", l118);
                 Assert.Contains("Radni nalog: 118/2024", l118);
-                // 112 has no notes: no "Napomene" heading left over from 105 (mended in RptCuttingList.2.cs)
+                // 112 has no notes: no "Napomene" heading left over from 105
                 Assert.DoesNotContain("Napomene", l112);
             }
         }
@@ -87,7 +87,7 @@ namespace obdaDor.Tests
                 SectionDocument lDoc = Run(lDb, "RptCuttingList");
 
                 Assert.Equal(new[] { "120x100", "100x120" }, lDoc.Pages.SelectMany(p => p.Items.OfType<ImageItem>()).Select(i => i.Image.Width + "x" + i.Image.Height));
-                // the Note row's font size 9 stays with the notes, the barcode block keeps 8 (mended in the Alnovik piece)
+                // the Note row's font size 9 stays with the notes, the barcode block keeps 8
                 Assert.Equal(8f, Texts(lDoc).First(t => t.Text == "RN105-001").Font.Size);
                 Assert.Equal(9f, Texts(lDoc).First(t => t.Text.StartsWith("Montaža na 2. katu")).Font.Size);
             }

@@ -1,3 +1,3 @@
-// Namespaces that `using` lines of the first commit name but that hold no type the code uses.
+// Namespaces that `using` lines name but that hold no type the code uses.
 namespace Milenex.Invoices.Converters { }
 namespace Milenex.Invoices.WebServices.Models.Response { }
