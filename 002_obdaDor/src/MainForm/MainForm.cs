@@ -509,14 +509,14 @@ namespace obdaDor
             txtCurrentPage.Text = rptViewer.CurrentPage.ToStr() + "/" + rptViewer.Document.Pages.Count.ToStr();
         }
 
-        internal static void Export(ExportType pEyportType, string pFileName, GrapeCity.ActiveReports.Document.SectionDocument pDocument)
+        internal static void Export(ExportType pExportType, string pFileName, GrapeCity.ActiveReports.Document.SectionDocument pDocument)
         {
             if(pFileName.IsEmpty())
             {
                 return;
             }
 
-            switch(pEyportType)
+            switch(pExportType)
             {
                 case ExportType.Pdf:
                     PdfExport pdfExport = new PdfExport();

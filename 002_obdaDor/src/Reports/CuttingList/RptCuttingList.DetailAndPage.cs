@@ -240,10 +240,10 @@ namespace obdaDor.Reports.CuttingList
 
 				txtPosNotes.Text = txtPosNotes.Text.Replace("$NoviRed$", System.Environment.NewLine).Replace("$EXT$", "");
 
-				TmpVar = txtPosNotes.Text;
-				TmpVar = TmpVar.Replace(System.Environment.NewLine, "").Trim();
+				TrimmedNotes = txtPosNotes.Text;
+				TrimmedNotes = TrimmedNotes.Replace(System.Environment.NewLine, "").Trim();
 
-				if (Utils.Utils.IsEmpty(TmpVar))
+				if (Utils.Utils.IsEmpty(TrimmedNotes))
 				{
 					txtPosNotes.Text = "";
 				}

@@ -233,9 +233,9 @@ namespace obdaDor.Reports.CuttingList
 				txtPnNotes.Text = txtPnNotes.Text.Replace("$NoviRed$", Environment.NewLine);
 
 				//Da li je sadržaj note prazna stringa (zbog određivanja da li je visible true ili false)
-				TmpVar = txtPnNotes.Text;
-				TmpVar = TmpVar.Replace(Environment.NewLine, "").Trim();
-				if (Utils.Utils.IsEmpty(TmpVar))
+				TrimmedNotes = txtPnNotes.Text;
+				TrimmedNotes = TrimmedNotes.Replace(Environment.NewLine, "").Trim();
+				if (Utils.Utils.IsEmpty(TrimmedNotes))
 				{
 					txtPnNotes.Text = "";
 				}

@@ -160,7 +160,7 @@ namespace obdaDor.Reports.CuttingList
         private Dictionary<string, string> PositionNoteList { get; set; } = new Dictionary<string, string>();
         private Dictionary<string, string> PositionRnNoteList { get; set; } = new Dictionary<string, string>();
 
-        private string TmpVar { get; set; } = "";
+        private string TrimmedNotes { get; set; } = "";
         private int NumLevels { get; set; } = 1;
         private int LastNumLevels { get; set; } = 1;
         private string PnBrDok { get; set; } = "";

@@ -186,7 +186,7 @@ namespace obdaDor.Utils
                 PermissionType.FontBold, PermissionType.FontItalic, PermissionType.FontName, PermissionType.FontSize);
         }
 
-        private void AddReportDefautlPermissionsToDb()
+        private void AddReportDefaultPermissionsToDb()
         {
             if (Utils.IsEmpty(this.ReportDefaultPermissions) || this.ReportSettings == null) return;
 
@@ -237,7 +237,7 @@ namespace obdaDor.Utils
                 this.ReportDefaultPermissions.Add(new Permission(pControl.Name, lPermType, lPermValue));
             }
 
-            this.AddReportDefautlPermissionsToDb();
+            this.AddReportDefaultPermissionsToDb();
         }
 
         private bool IsPermissionExist(string pControlName, PermissionType pType)

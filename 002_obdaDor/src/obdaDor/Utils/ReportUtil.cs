@@ -500,7 +500,7 @@ namespace obdaDor.Utils
 			return lRichTextBox;
 		}
 
-		private Label AddLabel(string pName, float pTop, float pLeft, float pWidth, float pHeight, string pText, PaddingEx pPadding, Font pFont = null, TextAlignment pTextAlignemnt = TextAlignment.Left, VerticalTextAlignment pVerTextAlignment = VerticalTextAlignment.Top)
+		private Label AddLabel(string pName, float pTop, float pLeft, float pWidth, float pHeight, string pText, PaddingEx pPadding, Font pFont = null, TextAlignment pTextAlignment = TextAlignment.Left, VerticalTextAlignment pVerTextAlignment = VerticalTextAlignment.Top)
 		{
 			Label lLabel = new Label();
 			lLabel.Name = pName;
@@ -509,14 +509,14 @@ namespace obdaDor.Utils
 			lLabel.Width = pWidth;
 			lLabel.Height = pHeight;
 			if (pFont != null) lLabel.Font = pFont;
-			lLabel.Alignment = pTextAlignemnt;
+			lLabel.Alignment = pTextAlignment;
 			lLabel.VerticalAlignment = pVerTextAlignment;
 			lLabel.Padding = pPadding;
 			lLabel.Text = pText;
 			return lLabel;
 		}
 
-		private ReportInfo AddReportInfo(string pName, float pTop, float pLeft, float pWidth, float pHeight, string pText, Font pFont = null, TextAlignment pTextAlignemnt = TextAlignment.Left, VerticalTextAlignment pVerTextAlignment = VerticalTextAlignment.Top, bool pIsVisible = true)
+		private ReportInfo AddReportInfo(string pName, float pTop, float pLeft, float pWidth, float pHeight, string pText, Font pFont = null, TextAlignment pTextAlignment = TextAlignment.Left, VerticalTextAlignment pVerTextAlignment = VerticalTextAlignment.Top, bool pIsVisible = true)
 		{
 			ReportInfo lReportInfo = new ReportInfo();
 			lReportInfo.Name = pName;
@@ -525,7 +525,7 @@ namespace obdaDor.Utils
 			lReportInfo.Width = pWidth;
 			lReportInfo.Height = pHeight;
 			if (pFont != null) lReportInfo.Font = pFont;
-			lReportInfo.Alignment = pTextAlignemnt;
+			lReportInfo.Alignment = pTextAlignment;
 			lReportInfo.VerticalAlignment = pVerTextAlignment;
 			lReportInfo.FormatString = pText;
             lReportInfo.Visible = pIsVisible;

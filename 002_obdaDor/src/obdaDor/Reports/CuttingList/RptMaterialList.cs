@@ -103,11 +103,11 @@ namespace obdaDor.Reports.CuttingList {
 		private float MainLineWeight { get; set; } = 2f;
 
 		private float TxtPriceAmountSize { get; set; } = Utils.Utils.CmToInches(1.7f);
-		private float TxtQuantitytSize { get; set; } = Utils.Utils.CmToInches(1.5f);
-		private float TxtDimensiontSize { get; set; } = Utils.Utils.CmToInches(2f);
+		private float TxtQuantitySize { get; set; } = Utils.Utils.CmToInches(1.5f);
+		private float TxtDimensionSize { get; set; } = Utils.Utils.CmToInches(2f);
 		private float TxtCcmSize { get; set; } = Utils.Utils.CmToInches(2f);
-		private float TxtNomWidthtSize { get; set; } = Utils.Utils.CmToInches(2f);
-		private float TxtPiecestSize { get; set; } = Utils.Utils.CmToInches(1f);
+		private float TxtNomWidthSize { get; set; } = Utils.Utils.CmToInches(2f);
+		private float TxtPiecesSize { get; set; } = Utils.Utils.CmToInches(1f);
 		private float TxtNumBarsSize { get; set; } = Utils.Utils.MmToInches(10f);
 		private float TxtPackageSize { get; set; } = Utils.Utils.MmToInches(15f);
 		private float TxtCodeSize { get; set; } = Utils.Utils.CmToInches(3.5f);
@@ -211,15 +211,15 @@ namespace obdaDor.Reports.CuttingList {
 			txtFooterSumAmountBrutto.Width = txtSumAmountBrutto.Width;
 			txtFooterSumAmountNetto.Width = txtSumAmountNetto.Width;
 
-			lblQuantity.Width = TxtQuantitytSize;
-			lblQuantityBrutto.Width = TxtQuantitytSize;
-			lblQuantityNetto.Width = TxtQuantitytSize;
+			lblQuantity.Width = TxtQuantitySize;
+			lblQuantityBrutto.Width = TxtQuantitySize;
+			lblQuantityNetto.Width = TxtQuantitySize;
 
 			txtQuantity.Width = lblQuantity.Width;
 			txtQuantityBrutto.Width = lblQuantityBrutto.Width;
 			txtQuantityNetto.Width = lblQuantityNetto.Width;
 
-			lblDimension.Width = TxtDimensiontSize;
+			lblDimension.Width = TxtDimensionSize;
 
 			txtDimension.Width = lblDimension.Width;
 
@@ -227,11 +227,11 @@ namespace obdaDor.Reports.CuttingList {
 
 			txtCcm.Width = lblCcm.Width;
 
-			lblNomWidth.Width = TxtNomWidthtSize;
+			lblNomWidth.Width = TxtNomWidthSize;
 
 			txtNomWidth.Width = lblNomWidth.Width;
 
-			lblPieces.Width = TxtPiecestSize;
+			lblPieces.Width = TxtPiecesSize;
 
 			txtPieces.Width = lblPieces.Width;
 
@@ -301,9 +301,9 @@ namespace obdaDor.Reports.CuttingList {
 		}
 
 		private void SetGroupLabels() {
-			SetControl(TxtQuantitytSize, true, lblQuantity);
+			SetControl(TxtQuantitySize, true, lblQuantity);
 			SetControl(TxtUnitSize, true, lblUnit);
-			SetControl(TxtDimensiontSize, true, lblDimension);
+			SetControl(TxtDimensionSize, true, lblDimension);
 			SetControl(TxtNumBarsSize, true, lblNumBars);
 
 			if (!Settings.Get("PrintPrices", SettingType.Variable).ToBool(false)) {
@@ -320,7 +320,7 @@ namespace obdaDor.Reports.CuttingList {
 			}
 
 			if (!Fields["GroupName"].Value.ToStr("").EndsWith("kvadratura") && !Fields["GroupName"].Value.ToStr("").EndsWith("sastavnica") && !Utils.Utils.IsEmpty(Fields["Dimension"].Value.ToStr("")) && !Fields["Dimension"].Value.ToStr("").ToUpper().Equals("NULL")) {
-				SetControl(TxtDimensiontSize, true, lblDimension);
+				SetControl(TxtDimensionSize, true, lblDimension);
 			} else {
 				SetControl(0, false, lblDimension);
 			}
@@ -332,14 +332,14 @@ namespace obdaDor.Reports.CuttingList {
 			}
 			
 			if (Fields["GroupName"].Value.ToStr("").Equals("Profili")) {
-				SetControl(TxtQuantitytSize, true, lblQuantityNetto);
+				SetControl(TxtQuantitySize, true, lblQuantityNetto);
 				SetControl(0, false, lblQuantity);
 			} else {
-				SetControl(TxtQuantitytSize, true, lblQuantity);
+				SetControl(TxtQuantitySize, true, lblQuantity);
 			}
 
 			if (Fields["GroupName"].Value.ToStr("").Equals("Aluminij")) {
-				SetControl(TxtQuantitytSize, true, lblQuantityNetto, lblQuantityBrutto);
+				SetControl(TxtQuantitySize, true, lblQuantityNetto, lblQuantityBrutto);
 				SetControl(0, false, lblQuantity);
 			}
 			else {
@@ -352,8 +352,8 @@ namespace obdaDor.Reports.CuttingList {
 			
 			if (Fields["GroupName"].Value.ToStr("").Equals("Profili - DRVO")) {
 				SetControl(TxtCcmSize, true, lblCcm);
-				SetControl(TxtPiecestSize, true, lblPieces);
-				SetControl(TxtNomWidthtSize, true, lblNomWidth);
+				SetControl(TxtPiecesSize, true, lblPieces);
+				SetControl(TxtNomWidthSize, true, lblNomWidth);
 				SetControl(0, false, lblQuantity, lblUnit, lblDimension, lblNumBars);
 			}
 			else {

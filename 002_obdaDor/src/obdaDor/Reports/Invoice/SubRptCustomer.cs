@@ -95,7 +95,7 @@ namespace obdaDor.Reports.Invoice
         {
             if (!utils.Utils.IsEmpty(CustomerFormat))
             {
-                string[] vSizes = CustomerFormat.Split(':');
+                string[] vLines = CustomerFormat.Split(':');
                 float vTop = Utils.Utils.MmToInches(1.5f);
                 float vLblHeight = Utils.Utils.MmToInches(5);
                 int vMargin = 5;
@@ -105,7 +105,7 @@ namespace obdaDor.Reports.Invoice
                 Font vRegFont = new Font("Microsoft Sans Serif", 10);
                 Font vRegBoldFont = new Font("Microsoft Sans Serif", 10, FontStyle.Bold);
 
-                foreach (string vLine in vSizes)
+                foreach (string vLine in vLines)
                 {
                     if (vLineCount > 0)
                     {
@@ -180,7 +180,7 @@ namespace obdaDor.Reports.Invoice
             }
         }
 
-        private TextBox AddTextBox(string pName, float pTop, float pLeft, float pWidth, float pHeight, string pDataField, PaddingEx pPadding, System.Drawing.Font pFont = null, TextAlignment pTextAlignemnt = TextAlignment.General, VerticalTextAlignment pVerTextAlignment = VerticalTextAlignment.Top)
+        private TextBox AddTextBox(string pName, float pTop, float pLeft, float pWidth, float pHeight, string pDataField, PaddingEx pPadding, System.Drawing.Font pFont = null, TextAlignment pTextAlignment = TextAlignment.General, VerticalTextAlignment pVerTextAlignment = VerticalTextAlignment.Top)
         {
             TextBox vNewTextBox = new TextBox();
             vNewTextBox.Name = pName;
@@ -193,7 +193,7 @@ namespace obdaDor.Reports.Invoice
                 vNewTextBox.Font = pFont;
             }
             vNewTextBox.DataField = pDataField;
-            vNewTextBox.Alignment = pTextAlignemnt;
+            vNewTextBox.Alignment = pTextAlignment;
             vNewTextBox.VerticalAlignment = pVerTextAlignment;
             vNewTextBox.Padding = pPadding;
             vNewTextBox.WrapMode = WrapMode.WordWrap;

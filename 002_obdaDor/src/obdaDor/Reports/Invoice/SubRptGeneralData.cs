@@ -259,7 +259,7 @@ namespace obdaDor.Reports.Invoice
 
         #region Helper
 
-        private TextBox AddTextBox(string pName, float pTop, float pLeft, float pWidth, float pHeight, string pDataField, PaddingEx pPadding, Font pFont = null, TextAlignment pTextAlignemnt = TextAlignment.Left, VerticalTextAlignment pVerTextAlignment = VerticalTextAlignment.Top, int pColumn = 1, string pText = null)
+        private TextBox AddTextBox(string pName, float pTop, float pLeft, float pWidth, float pHeight, string pDataField, PaddingEx pPadding, Font pFont = null, TextAlignment pTextAlignment = TextAlignment.Left, VerticalTextAlignment pVerTextAlignment = VerticalTextAlignment.Top, int pColumn = 1, string pText = null)
         {
             TextBox textBox = new TextBox();
 
@@ -273,7 +273,7 @@ namespace obdaDor.Reports.Invoice
             if (pDataField != null) textBox.DataField = pDataField;
             if (pText != null) textBox.Text = pText;
 
-            textBox.Alignment = pTextAlignemnt;
+            textBox.Alignment = pTextAlignment;
             textBox.VerticalAlignment = pVerTextAlignment;
             textBox.Padding = pPadding;
             textBox.Tag = pColumn;

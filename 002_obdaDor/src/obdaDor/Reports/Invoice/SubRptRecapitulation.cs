@@ -136,19 +136,19 @@ namespace obdaDor.Reports.Invoice
 			this._subRptDiscountRecapitulation.PrintWidthChanged(this.subRptDiscountRecapitulation.Width);
 			
 			if (this.UseAdvanceRecap){
-				double lTmp = 1d;
+				double lSign = 1d;
 				if(!Utils.Utils.ToBool(this.Settings.Get("ReverseAmountPositive", SettingType.Variable), false) 
 						&& Utils.Utils.ToBool(this.Settings.Get("ShowReverseDate", SettingType.Variable), false))
-					lTmp = -1d;
+					lSign = -1d;
 				
 				if(Utils.Utils.ToDbl(this.Fields["Amount"].Value, -1).Equals(Utils.Utils.ToDbl(this.Fields["Advance"].Value, -1))) {
-					this.txtAdvanceBase.Value = lTmp * Math.Round(Utils.Utils.ToDbl(this.Fields["AmountBeforeTax"].Value, -1), 2, MidpointRounding.AwayFromZero);
-					this.txtAdvanceTax.Value = lTmp * Math.Round(Utils.Utils.ToDbl(this.Fields["TaxAmount"].Value, -1), 2, MidpointRounding.AwayFromZero);
+					this.txtAdvanceBase.Value = lSign * Math.Round(Utils.Utils.ToDbl(this.Fields["AmountBeforeTax"].Value, -1), 2, MidpointRounding.AwayFromZero);
+					this.txtAdvanceTax.Value = lSign * Math.Round(Utils.Utils.ToDbl(this.Fields["TaxAmount"].Value, -1), 2, MidpointRounding.AwayFromZero);
 				} else {
 					double lAdvanceBase = Math.Round(Math.Round(Utils.Utils.ToDbl(this.Fields["Advance"].Value, -1), 2, MidpointRounding.AwayFromZero) 
 							/ (1 + Math.Round(Utils.Utils.ToDbl(this.Fields["MaxTax"].Value, -1), 2, MidpointRounding.AwayFromZero) / 100), 2, MidpointRounding.AwayFromZero);
-					this.txtAdvanceBase.Value = lTmp * lAdvanceBase;
-					this.txtAdvanceTax.Value = lTmp * Math.Round(Math.Round(Utils.Utils.ToDbl(this.Fields["Advance"].Value, -1), 2, MidpointRounding.AwayFromZero) - lAdvanceBase, 2, MidpointRounding.AwayFromZero);
+					this.txtAdvanceBase.Value = lSign * lAdvanceBase;
+					this.txtAdvanceTax.Value = lSign * Math.Round(Math.Round(Utils.Utils.ToDbl(this.Fields["Advance"].Value, -1), 2, MidpointRounding.AwayFromZero) - lAdvanceBase, 2, MidpointRounding.AwayFromZero);
 				}
 			}
 			
@@ -175,7 +175,7 @@ namespace obdaDor.Reports.Invoice
 			const float cCurSizeInMm = 9f;
 			const float cMoneyWidthInMm = 26f;
 			float lLabelWidth = PrintWidth - Utils.Utils.MmToInches(cCurSizeInMm) - Utils.Utils.MmToInches(cMoneyWidthInMm);
-			const float cHeighMm = 5f;
+			const float cHeightMm = 5f;
 							
 			lblAmountBeforeDiscount.Width = lLabelWidth;
 			lblDiscount.Width = lLabelWidth;
@@ -214,21 +214,21 @@ namespace obdaDor.Reports.Invoice
 			txtCurrencyAdvanceTax.Width = Utils.Utils.MmToInches(cCurSizeInMm);
 			txtCurrencyAdvanceBase.Width = Utils.Utils.MmToInches(cCurSizeInMm);
 			
-			txtAmountBeforeDiscount.Height = Utils.Utils.MmToInches(cHeighMm);
-			txtDiscount.Height = Utils.Utils.MmToInches(cHeighMm);
-			subRptDiscountRecapitulation.Height = Utils.Utils.MmToInches(cHeighMm);
-			txtAmountBeforeTax.Height = Utils.Utils.MmToInches(cHeighMm);
-			txtTax.Height = Utils.Utils.MmToInches(cHeighMm);
-			txtAmount.Height = Utils.Utils.MmToInches(cHeighMm);
-			txtAdvance.Height = Utils.Utils.MmToInches(cHeighMm);
-			txtFinalAmount.Height = Utils.Utils.MmToInches(cHeighMm);
+			txtAmountBeforeDiscount.Height = Utils.Utils.MmToInches(cHeightMm);
+			txtDiscount.Height = Utils.Utils.MmToInches(cHeightMm);
+			subRptDiscountRecapitulation.Height = Utils.Utils.MmToInches(cHeightMm);
+			txtAmountBeforeTax.Height = Utils.Utils.MmToInches(cHeightMm);
+			txtTax.Height = Utils.Utils.MmToInches(cHeightMm);
+			txtAmount.Height = Utils.Utils.MmToInches(cHeightMm);
+			txtAdvance.Height = Utils.Utils.MmToInches(cHeightMm);
+			txtFinalAmount.Height = Utils.Utils.MmToInches(cHeightMm);
 
 			
-			txtAmountParalelCurrency.Height = Utils.Utils.MmToInches(cHeighMm);
-			txtAdvanceTax.Height = Utils.Utils.MmToInches(cHeighMm);
-			txtAdvanceBase.Height = Utils.Utils.MmToInches(cHeighMm);
+			txtAmountParalelCurrency.Height = Utils.Utils.MmToInches(cHeightMm);
+			txtAdvanceTax.Height = Utils.Utils.MmToInches(cHeightMm);
+			txtAdvanceBase.Height = Utils.Utils.MmToInches(cHeightMm);
 			
-			lblExchangeRate.Height = this.UseExchangeRate && this.UseParalelCurrency ? Utils.Utils.MmToInches(cHeighMm) : 0;
+			lblExchangeRate.Height = this.UseExchangeRate && this.UseParalelCurrency ? Utils.Utils.MmToInches(cHeightMm) : 0;
 			
 			if(!this.UseTaxes){
 				if(this.UseAdvance){
@@ -335,20 +335,20 @@ namespace obdaDor.Reports.Invoice
 			
 			if(txtFinalAmount.Visible){
 				shapeFinalAmount.Top = txtFinalAmount.Top;
-				SetControlsHeight(true, Utils.Utils.MmToInches(cHeighMm), shapeFinalAmount);
+				SetControlsHeight(true, Utils.Utils.MmToInches(cHeightMm), shapeFinalAmount);
 			} else if(txtAdvanceTax.Visible){
 				shapeFinalAmount.Top = txtAdvance.Top;
-				SetControlsHeight(true, Utils.Utils.MmToInches(cHeighMm), shapeFinalAmount);
+				SetControlsHeight(true, Utils.Utils.MmToInches(cHeightMm), shapeFinalAmount);
 			} else if(txtAmount.Visible && !txtAdvanceTax.Visible){
 				shapeFinalAmount.Top = txtAmount.Top;
-				SetControlsHeight(true, Utils.Utils.MmToInches(cHeighMm), shapeFinalAmount);
+				SetControlsHeight(true, Utils.Utils.MmToInches(cHeightMm), shapeFinalAmount);
 			}
 			
-			System.Drawing.FontStyle lMastStyle = Utils.Utils.ToBool(Settings.Get("IsParallelCurrencyBold", SettingType.Variable), false) ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular;
-			this.lblAmountParalelCurrency.Font = new System.Drawing.Font(this.lblAmountParalelCurrency.Font, lMastStyle);
-			this.txtCurrencyAmountParalelCurrency.Font = new System.Drawing.Font(this.txtCurrencyAmountParalelCurrency.Font, lMastStyle);
-			this.txtAmountParalelCurrency.Font = new System.Drawing.Font(this.txtAmountParalelCurrency.Font, lMastStyle);
-			this.lblExchangeRate.Font = new System.Drawing.Font(this.lblExchangeRate.Font, lMastStyle);
+			System.Drawing.FontStyle lParallelCurrencyStyle = Utils.Utils.ToBool(Settings.Get("IsParallelCurrencyBold", SettingType.Variable), false) ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular;
+			this.lblAmountParalelCurrency.Font = new System.Drawing.Font(this.lblAmountParalelCurrency.Font, lParallelCurrencyStyle);
+			this.txtCurrencyAmountParalelCurrency.Font = new System.Drawing.Font(this.txtCurrencyAmountParalelCurrency.Font, lParallelCurrencyStyle);
+			this.txtAmountParalelCurrency.Font = new System.Drawing.Font(this.txtAmountParalelCurrency.Font, lParallelCurrencyStyle);
+			this.lblExchangeRate.Font = new System.Drawing.Font(this.lblExchangeRate.Font, lParallelCurrencyStyle);
 		}
 		
 		public override void PrintWidthChanged(float pPrintWidth)
