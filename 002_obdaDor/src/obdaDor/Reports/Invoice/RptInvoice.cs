@@ -109,25 +109,25 @@ namespace obdaDor.Reports.Invoice
 
 			#region MaxWidth fix
 
-			float lblNameWidthMax = obdaDor.Utils.Utils.MmToInches(22);
-			float lblNameWidth = obdaDor.Utils.Utils.MmToInches(18);
-			float lblQuantityWidthMax = obdaDor.Utils.Utils.MmToInches(13);
-			float lblQuantityWidth = obdaDor.Utils.Utils.MmToInches(13);
-			float lblPriceWidthMax = obdaDor.Utils.Utils.MmToInches(12);
-			float lblTagWidthMax = obdaDor.Utils.Utils.MmToInches(7.5f);
-			float lblTagWidth = obdaDor.Utils.Utils.MmToInches(19);
-			float lblCurrencyWidthMax = obdaDor.Utils.Utils.MmToInches(8);
+			float lAmountWidth = obdaDor.Utils.Utils.MmToInches(22);
+			float lQuantityWidth = obdaDor.Utils.Utils.MmToInches(18);
+			float lTaxWidth = obdaDor.Utils.Utils.MmToInches(13);
+			float lDiscountWidth = obdaDor.Utils.Utils.MmToInches(13);
+			float lUnitWidth = obdaDor.Utils.Utils.MmToInches(12);
+			float lRbWidth = obdaDor.Utils.Utils.MmToInches(7.5f);
+			float lTagWidth = obdaDor.Utils.Utils.MmToInches(19);
+			float lCurrencyWidth = obdaDor.Utils.Utils.MmToInches(8);
 
-			lblTax.Width = lblQuantityWidthMax;
-			lblAmount.Width = lblNameWidthMax;
-			lblPrice.Width = lblNameWidthMax;
-			lblPriceBeforeDiscount.Width = lblNameWidthMax;
-			lblQuantity.Width = lblNameWidth;
-			lblUnit.Width = lblPriceWidthMax;
-			lblDiscount.Width = lblQuantityWidth;
-			lblTag.Width = (_showItemTag ? lblTagWidth : 0);
-			lblRb.Width = lblTagWidthMax;
-			lblCurrency.Width = (_showItemCurrency ? lblCurrencyWidthMax : 0);
+			lblTax.Width = lTaxWidth;
+			lblAmount.Width = lAmountWidth;
+			lblPrice.Width = lAmountWidth;
+			lblPriceBeforeDiscount.Width = lAmountWidth;
+			lblQuantity.Width = lQuantityWidth;
+			lblUnit.Width = lUnitWidth;
+			lblDiscount.Width = lDiscountWidth;
+			lblTag.Width = (_showItemTag ? lTagWidth : 0);
+			lblRb.Width = lRbWidth;
+			lblCurrency.Width = (_showItemCurrency ? lCurrencyWidth : 0);
 
 			if (_showPrices.Equals("PriceAmount") || _showPrices.Equals("Price") || _showPrices.Equals("PriceDiscount") || _showPrices.Equals("None"))
 				lblTax.Width = 0;

@@ -82,29 +82,29 @@ namespace obdaDor.Reports.Invoice
 
     private void InitLayout()
     {
-      var firstColumnWidth = Utils.Utils.MmToInches(8f);
-      var thirdColumnWidth = Utils.Utils.MmToInches(22f);
-      var secondColumnWidth = PrintWidth - firstColumnWidth - thirdColumnWidth;
+      var currencyColumnWidth = Utils.Utils.MmToInches(8f);
+      var amountColumnWidth = Utils.Utils.MmToInches(22f);
+      var labelColumnWidth = PrintWidth - currencyColumnWidth - amountColumnWidth;
 
-      lblAdvanceAmount.Width = secondColumnWidth;
-      txtAdvanceAmount.Width = thirdColumnWidth;
-      txtAdvanceAmountCurrency.Width = firstColumnWidth;
+      lblAdvanceAmount.Width = labelColumnWidth;
+      txtAdvanceAmount.Width = amountColumnWidth;
+      txtAdvanceAmountCurrency.Width = currencyColumnWidth;
 
-      lblBaseTaxAmount.Width = secondColumnWidth;
-      txtBaseTaxAmount.Width = thirdColumnWidth;
-      txtBaseTaxAmountCurrency.Width = firstColumnWidth;
+      lblBaseTaxAmount.Width = labelColumnWidth;
+      txtBaseTaxAmount.Width = amountColumnWidth;
+      txtBaseTaxAmountCurrency.Width = currencyColumnWidth;
 
-      lblTaxAmount.Width = secondColumnWidth;
-      txtTaxAmount.Width = thirdColumnWidth;
-      txtTaxAmountCurrency.Width = firstColumnWidth;
+      lblTaxAmount.Width = labelColumnWidth;
+      txtTaxAmount.Width = amountColumnWidth;
+      txtTaxAmountCurrency.Width = currencyColumnWidth;
 
-      lblTaxDifference.Width = secondColumnWidth;
-      txtTaxDifference.Width = thirdColumnWidth;
-      txtTaxDifferenceCurrency.Width = firstColumnWidth;
+      lblTaxDifference.Width = labelColumnWidth;
+      txtTaxDifference.Width = amountColumnWidth;
+      txtTaxDifferenceCurrency.Width = currencyColumnWidth;
 
-      lblPaymentDifference.Width = secondColumnWidth;
-      txtPaymentDifference.Width = thirdColumnWidth;
-      txtPaymentDifferenceCurrency.Width = firstColumnWidth;
+      lblPaymentDifference.Width = labelColumnWidth;
+      txtPaymentDifference.Width = amountColumnWidth;
+      txtPaymentDifferenceCurrency.Width = currencyColumnWidth;
 
       lblAdvanceAmount.Left = 0;
       txtAdvanceAmount.Left = lblAdvanceAmount.Left + lblAdvanceAmount.Width;
