@@ -167,8 +167,7 @@ namespace obdaDor
                 return;
             }
 
-            float zoomFactor = rptViewer.Zoom - 0.1f;
-            SetZoom(zoomFactor);
+            SetZoom(rptViewer.Zoom - 0.1f);
         }
 
         //****************************************************************************
@@ -181,8 +180,7 @@ namespace obdaDor
                 return;
             }
 
-            float zoomFactor = rptViewer.Zoom + 0.1f;
-            SetZoom(zoomFactor);
+            SetZoom(rptViewer.Zoom + 0.1f);
         }
 
         //****************************************************************************
@@ -419,8 +417,7 @@ namespace obdaDor
                     break;
             }
 
-            DialogResult res = saveFileDialog.ShowDialog();
-            if (res != DialogResult.OK)
+            if (saveFileDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }

@@ -270,10 +270,10 @@ namespace obdaDor.Reports.CuttingList
 
 				SubRptWhere += Utils.Utils.IsEmpty(ConditionsOR) ? "1 = 0)" : ConditionsOR + ")";
 
-				((RptMain)SubRptExtraComponents).DataSource = Settings.GetDataSource("DataSourceExtraComponents", SubRptWhere, Utils.Utils.ToStr(Settings.Get("DataSourceExtraComponentsOrderBy", SettingType.DataSource), ""));
+				SubRptExtraComponents.DataSource = Settings.GetDataSource("DataSourceExtraComponents", SubRptWhere, Utils.Utils.ToStr(Settings.Get("DataSourceExtraComponentsOrderBy", SettingType.DataSource), ""));
 				subRptExtraComponents.Report = SubRptExtraComponents;
 
-				if (Utils.Utils.IsDtEmpty(((RptMain)SubRptExtraComponents).DataSource))
+				if (Utils.Utils.IsDtEmpty(SubRptExtraComponents.DataSource))
 				{
 					subRptExtraComponents.Visible = false;
 					lineGroupDok3.Visible = false;

@@ -221,27 +221,27 @@ namespace obdaDor.Utils
             {
                 if (lControl.Name.Equals("rtxtHeaderShort"))
                 {
-                    ((RichTextBox)lControl).Visible = pUseShortVersion;
+                    lControl.Visible = pUseShortVersion;
                 }
                 else if (lControl.Name.Equals("rtxtHeaderShortRight"))
                 {
-                    ((RichTextBox)lControl).Visible = pUseShortVersion;
+                    lControl.Visible = pUseShortVersion;
                     ((RichTextBox)lControl).RTF = GetShortRightPageHeaderText(pRightText + " ");
                 }
                 else if (lControl.Name.Equals("rtxtHeaderLeft"))
                 {
-                    ((RichTextBox)lControl).Visible = !pUseShortVersion;
-                    ((RichTextBox)lControl).Height = pUseShortVersion ? 0 : this.PageHeaderHeight;
+                    lControl.Visible = !pUseShortVersion;
+                    lControl.Height = pUseShortVersion ? 0 : this.PageHeaderHeight;
                 }
                 else if (lControl.Name.Equals("rtxtHeaderRight"))
                 {
-                    ((RichTextBox)lControl).Visible = !pUseShortVersion;
-                    ((RichTextBox)lControl).Height = pUseShortVersion ? 0 : this.PageHeaderHeight;
+                    lControl.Visible = !pUseShortVersion;
+                    lControl.Height = pUseShortVersion ? 0 : this.PageHeaderHeight;
                 }
                 else if (lControl.Name.Equals("picLogo"))
                 {
-                    ((Picture)lControl).Visible = !pUseShortVersion;
-                    ((Picture)lControl).Height = pUseShortVersion ? 0 : this.PageHeaderHeight;
+                    lControl.Visible = !pUseShortVersion;
+                    lControl.Height = pUseShortVersion ? 0 : this.PageHeaderHeight;
                 }
             }
 			this.Report.Sections["pageHeader"].Height = pUseShortVersion ? 0.01f : this.PageHeaderHeight;
@@ -621,7 +621,7 @@ namespace obdaDor.Utils
 					lField.Name = lSetting.Variable;
 					lField.Value = lSetting.Value;
 					lField.FieldType = FieldTypeEnum.Calculated;
-					lField.Formula = "=" + ((object)lSetting.Value);
+					lField.Formula = "=" + lSetting.Value;
 					this.Report.CalculatedFields.Add(lField);
 				}
 			}
