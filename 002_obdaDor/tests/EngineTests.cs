@@ -9,7 +9,7 @@ using Xunit;
 namespace obdaDor.Tests
 {
     /// <summary>
-    /// First-commit reports run through the ActiveReports stand-in's engine (Run, as Viewer.LoadDocument does) on the data in db/:
+    /// The reports run through the ActiveReports stand-in's engine (Run, as Viewer.LoadDocument does) on the data in db/:
     /// rows, group breaks and totals, a formula with ?:, running summaries, subreports, page overflow, NewPage and page counts.
     /// </summary>
     public class EngineTests

@@ -12,7 +12,7 @@ using Xunit;
 namespace obdaDor.Tests
 {
     /// <summary>
-    /// The project's own classes that were missing (helperE): the letterhead blocks of CompanyInfo and a cutting-list subreport.
+    /// The project's own classes: the letterhead blocks of CompanyInfo and a cutting-list subreport.
     /// </summary>
     public class OwnGapsTests
     {
