@@ -755,7 +755,7 @@ namespace GrapeCity.ActiveReports.Engine
                     if (lText.BackColor.A != 0) pBlock.Items.Add(new BoxItem { Bounds = pBounds, BackColor = lText.BackColor, LineColor = System.Drawing.Color.Transparent, LineWeight = 0 });
                     System.Drawing.Font lFont = EffectiveFont(lText.StyleMap);
                     if (lText.ShrinkToFit) lFont = ShrinkFont(GetText(lText), lFont, pBounds, lText.Padding, lText.WordWrap);
-                    TextItem lItem2 = new TextItem
+                    TextItem lTextItem = new TextItem
                     {
                         Bounds = Pad(pBounds, lText.Padding),
                         Text = GetText(lText),
@@ -765,10 +765,10 @@ namespace GrapeCity.ActiveReports.Engine
                         VerticalAlignment = lStyle.GetVerticalAlignment(),
                         WordWrap = lText.WordWrap
                     };
-                    pBlock.Items.Add(lItem2);
+                    pBlock.Items.Add(lTextItem);
                     if (pControl is ReportInfo lInfo && (lInfo.FormatString ?? "").Contains("{PageCount}") && !mIsSubReport)
                     {
-                        mPageNumberItems.Add(new PageNumberItem { Item = lItem2, FormatString = lInfo.FormatString, PageNumber = mReport.PageNumber });
+                        mPageNumberItems.Add(new PageNumberItem { Item = lTextItem, FormatString = lInfo.FormatString, PageNumber = mReport.PageNumber });
                     }
                     return;
                 case RichTextBox lRich:
