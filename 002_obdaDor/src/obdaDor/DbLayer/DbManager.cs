@@ -313,16 +313,14 @@ namespace obdaDor.DbLayer
                 {
                     // ODBC knows only positional '?' markers: bind the @named parameters in the order the command text names them
                     List<IDataParameter> lBound = new List<IDataParameter>();
-                    foreach (Match m in Regex.Matches(pCommandText, @"@\w+"))
+                    _dbCommand.CommandText = Regex.Replace(pCommandText, @"@\w+", m =>
                     {
                         IDataParameter lParam = GetParameter(m.Value);
-                        if (lParam != null)
-                        {
-                            lBound.Add(lBound.Contains(lParam) ? (IDataParameter)((ICloneable)lParam).Clone() : lParam);
-                        }
-                    }
+                        if (lParam == null) return m.Value;
+                        lBound.Add(lBound.Contains(lParam) ? (IDataParameter)((ICloneable)lParam).Clone() : lParam);
+                        return "?";
+                    });
                     lParameters = lBound.ToArray();
-                    _dbCommand.CommandText = Regex.Replace(pCommandText, @"@\w+", m => GetParameter(m.Value) != null ? "?" : m.Value);
                 }
                 foreach (IDataParameter item in lParameters)
                 {
