@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
@@ -113,7 +114,7 @@ namespace obdaDor.Utils
             {
                 if (_db01Manager == null)
                 {
-                    _db01Manager = DBManager.GetInstance(new DbConnection(DataProvider.OLEDB, @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=S:\PROJEKTI\Alnovik\v800\ALNOVIK_DATA\Data\db01.mdb;Persist Security Info=False;Jet OLEDB:Database Password=<password>"), -1);
+                    _db01Manager = DBManager.GetInstance(new DbConnection(DataProvider.OLEDB, ConfigurationManager.ConnectionStrings["DB01"].ConnectionString), -1);
                 }
                 return _db01Manager;
             }
