@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using obdaDor.DbLayer;
 using obdaDor.Reports;
 using obdaDor.Utils;
 using Xunit;
@@ -144,6 +146,23 @@ namespace obdaDor.Tests
                 lSettings.DBManager.AddParameter("@korisnik", 1L);
 
                 Assert.Equal(lDb.Query("SELECT COUNT(*) FROM tblReportPostavke WHERE Korisnik = 1 AND Report = 'RptPaymentList'"), Convert.ToString(lSettings.DBManager.GetScalar("SELECT COUNT(*) FROM [tblReportPostavke] WHERE [Korisnik] = @korisnik AND [Report] = @report")));
+            }
+        }
+
+        [Fact]
+        public void ChangeDataSet_WritesEachRowsOwnValues()
+        {
+            using (TestDb lDb = new TestDb("CREATE TABLE tblTest([Id] INTEGER PRIMARY KEY, [Naziv] TEXT); INSERT INTO tblTest VALUES(1, 'a');"))
+            {
+                DBManager lDbManager = new ReportSettings("RptDeliveryList", 1, lDb.Connection, 1).DBManager;
+                DataSet lData = lDbManager.GetDataSet("SELECT [Id], [Naziv] FROM tblTest");
+                lData.Tables[0].Rows[0]["Naziv"] = "b";
+                lData.Tables[0].Rows.Add(2, "c");
+
+                // ODBC markers are positional: the parameters are named for the columns whose values they take
+                lDbManager.ChangeDataSet(lData, "INSERT INTO tblTest([Naziv], [Id]) VALUES(?, ?)", "UPDATE tblTest SET [Naziv] = ? WHERE [Id] = ?", "DELETE FROM tblTest WHERE [Naziv] = ? AND [Id] = ?", new Dictionary<string, object> { { "@Naziv", null }, { "@Id", null } });
+
+                Assert.Equal("1|b\n2|c", lDb.Query("SELECT * FROM tblTest ORDER BY [Id]"));
             }
         }
     }

@@ -343,7 +343,7 @@ namespace obdaDor.DbLayer
                 {
                     item.Value = DBNull.Value;
                 }
-                item.SourceColumn = item.Value.ToString();
+                item.SourceColumn = item.ParameterName.TrimStart('@');
                 item.SourceVersion = item.SourceVersion;
                 pCommand.Parameters.Add(item);
             }
