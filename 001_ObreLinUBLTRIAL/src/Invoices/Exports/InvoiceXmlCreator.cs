@@ -508,11 +508,11 @@ namespace Milenex.Invoices.Exports
             if (pAddress.CountrySubentity != null)
                 element.Add(CreateElement(InvoiceXmlConstants.TagAddressCountrySubentity, pAddress.CountrySubentity));
 
-            if (pAddress.Country != null)
-                element.Add(CreateCountryElement(pAddress.Country, InvoiceXmlConstants.TagAddressCountry));
-
             if (pAddress.AddressLines != null)
                 element.Add(CreateAddressLinesElements(pAddress.AddressLines, InvoiceXmlConstants.TagAddressAddressLine));
+
+            if (pAddress.Country != null)
+                element.Add(CreateCountryElement(pAddress.Country, InvoiceXmlConstants.TagAddressCountry));
 
             return element;
         }
@@ -537,7 +537,7 @@ namespace Milenex.Invoices.Exports
             XElement element = new XElement(pName);
 
             if (pAddressLine.Line != null)
-                element.Add(CreateElement(InvoiceXmlConstants.TagAddressAddressLine, pAddressLine.Line));
+                element.Add(CreateElement(InvoiceXmlConstants.TagAddressLineLine, pAddressLine.Line));
 
             return element;
         }
