@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 
@@ -23,7 +24,7 @@ namespace Milenex.Invoices.Utilities
                 lFormat += "0";
             }
 
-            return pNumber.ToString(lFormat).Replace(".", "").Replace(",", ".");
+            return pNumber.ToString(lFormat, CultureInfo.InvariantCulture);
         }
 
         public static string FormatNumber(this double? pNumber, int pNumOfDecimals = 2)
